@@ -1,0 +1,35 @@
+using System;
+
+namespace BELNOLIO.Adk.Attributes
+{
+    /// <summary>
+    /// Links the marked member to another type, Child, and one of that type's members, named by Nm.
+    /// </summary>
+    public class ConnectedFieldAttribute : System.Attribute
+    {
+        private Type t;
+        private string nm;
+
+        public ConnectedFieldAttribute(Type t, string prop)
+        {
+            this.t = t;
+            this.nm = prop;
+        }
+
+        public System.Type Child
+        {
+            get
+            {
+                return this.t;
+            }
+        }
+
+        public string Nm
+        {
+            get
+            {
+                return this.nm;
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace OneClickShipLib
+{
+	public class OCSDefs
+	{//Holds global definitions
+		public const string FileConfig = "ocslib.config";
+		public const string PrinterConfig = "ocsPrinter.config";
+		public const string PreDefinedDispatchersFile = "predefineddispatchers.xml";
+		/// <summary>
+		/// The URI ends in the same file name as ImportDispatchersFile.
+		/// </summary>
+		public const string PRECONFIGURED_DISPATCHERS_URI = "http://download.example/oneclickship/importdispatchers.xml";
+		public const string ImportDispatchersFile = "importdispatchers.xml";
+		public const string ImportPartnersServicesFile = "importpartnersservices.json";
+		/// <summary>
+		/// These two are single folder names with no separators, not full paths.
+		/// </summary>
+		public const string AppFolderName = "OneClickShip";
+		public const string CompanyFolderName = "DraraLix";
+	}
+}

@@ -1,0 +1,16 @@
+using OneClickShipLib.Unifaun;
+using UnifaunService.ShipmentResponse;
+using UnifaunService.StoredShipmentRequest;
+using System.Net.Http;
+using System.Xml.Serialization;
+
+namespace OneClickShipLib
+{
+    public class UnifaunStoredShipmentModel : StoredShipmentRequest
+    {
+        public UnifaunStoredShipmentModel()
+        {
+
+        }
+    }
+}
