@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace UnifaunService.PreparedShipmentRequest
 {
+    using System = global::System;
     using global::Newtonsoft.Json;
 
         

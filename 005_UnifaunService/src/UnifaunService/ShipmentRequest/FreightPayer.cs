@@ -1,9 +1,9 @@
-using System = global::System;
 
 
 
 namespace UnifaunService.ShipmentRequest
 {
+    using System = global::System;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
     public class FreightPayer : System.ComponentModel.INotifyPropertyChanged
     {

@@ -1,0 +1,31 @@
+namespace UnifaunService.MetadraraLixsResponse200
+{
+    using System.Collections.ObjectModel;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel;
+    
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
+    public class Sender : INotifyPropertyChanged
+    {
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static Sender FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Sender>(data);
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
