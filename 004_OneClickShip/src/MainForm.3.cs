@@ -1,17 +1,13 @@
 using CalraNor.Helpers;
 using CalraNor.Logging;
-using RenraRa.Views;
-using RenraRa.Windows.Forms.Controls;
 using log4net;
 using OneClickShip.Controllers;
 using OneClickShip.Helpers;
 using OneClickShip.Models;
 using OneClickShip.UserControls;
-using OneClickShipLib.Appearance;
 using OneClickShipLib.Components;
 using OneClickShipLib.Controllers;
 using OneClickShipLib.Models;
-using OneClickShipLib.PDFizerKit;
 using OneClickShipLib.Properties;
 using OneClickShipLib.Settings;
 using OneClickShipLib.Settings.UI;
@@ -375,7 +371,7 @@ namespace OneClickShip
             // Automatic deletion happens only when the setting is exactly 1. Navigation below
             // happens in every case.
             if (Properties.Settings.Default.AutoDeleteFailedShipments == 1) {
-                UpdateStatusOnOrderlist(sendFlagAware: true);
+                UpdateStatusOnOrderlist(clearStatus: true);
                 await Task.Run(() =>
                 {
                     try

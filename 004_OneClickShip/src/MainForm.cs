@@ -1,16 +1,13 @@
 using CalraNor;
 using CalraNor.Helpers;
 using CalraNor.Logging;
-using RenraRa.Controls;
 using RenraRa.Helpers;
 using BELNOLIO.WebUpdating;
-using BELNOLIOLicense;
 using OneClickShip.Controllers;
 using OneClickShip.Helpers.Application;
 using OneClickShip.Models;
 using OneClickShipLib.Controllers;
 using OneClickShipLib.Models;
-using OneClickShipLib.Logging;
 using OneClickShipLib.Settings;
 using OneClickShipLib.Unifaun;
 using OneClickShipLib.Utils;

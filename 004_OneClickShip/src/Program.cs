@@ -9,14 +9,11 @@ using CalraNor.Logging;
 using CalraNor.Logging.Appenders;
 using CalraNor.Utils;
 using log4net;
-using License;
 using Microsoft.Win32;
 using OneClickShip.Controllers;
-using OneClickShip.DataAccess;
 using OneClickShip.Helpers;
 using OneClickShip.Models;
 using OneClickShipLib;
-using OneClickShipLib.RESTBroker;
 using OneClickShipLib.Settings;
 using OneClickShipLib.Unifaun;
 

@@ -1,10 +1,8 @@
-using OneClickShipSvc.Entities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
-using static OneClickShipSvc.OneClickShip;
 
 namespace OneClickShipSvc
 {
@@ -116,6 +114,8 @@ namespace OneClickShipSvc
         /// </summary>
         [DataMember]
         public int State { get; set; }
+
+        public const int Completed = 0;
 
         [DataMember]
         public string ProductCode { get; set; }

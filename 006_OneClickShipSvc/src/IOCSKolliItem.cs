@@ -3,7 +3,6 @@ namespace OneClickShipSvc
     using System.ComponentModel.DataAnnotations;
     using System.Security.Cryptography.X509Certificates;
 
-    using LevfakturaDll;
    
     /// <summary>
     /// Numeric members are nullable so "not given" stays distinct from zero. A consumer must handle

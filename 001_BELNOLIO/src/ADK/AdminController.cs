@@ -2,7 +2,7 @@ using BELNOLIO.Helpers.ODBC;
 using log4net;
 using System;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Reflection;
 
 namespace BELNOLIO.Adk
@@ -212,9 +212,9 @@ namespace BELNOLIO.Adk
         /// Same query, but the adapter is disposed here. The table it returns is already filled and
         /// stays usable.
         /// </summary>
-        public static DataTable ExecSqlAndReturnTable(string aSql, OleDbParameter[] aParams)
+        public static DataTable ExecSqlAndReturnTable(string aSql, OdbcParameter[] aParams)
         {
-            OleDbDataAdapter adapter = null;
+            OdbcDataAdapter adapter = null;
             try
             {
                 return AdminController.ExecSqlAndReturnTable(aSql, aParams, out adapter);
@@ -230,23 +230,23 @@ namespace BELNOLIO.Adk
         /// The caller owns the adapter it gets back. The command and connection are disposed before
         /// the method returns.
         /// </summary>
-        public static DataTable ExecSqlAndReturnTable(string aSql, OleDbParameter[] aParams, out OleDbDataAdapter adapter)
+        public static DataTable ExecSqlAndReturnTable(string aSql, OdbcParameter[] aParams, out OdbcDataAdapter adapter)
         {
             try
             {
                 using (ODBCHelper sql = AdkUtils.GetSQLHelper(true))
-                using (OleDbCommand cmd = new OleDbCommand(aSql, sql.Connection))
+                using (OdbcCommand cmd = new OdbcCommand(aSql, sql.Connection))
                 {
                     // Add parameters if any
                     if (aParams != null)
                     {
-                        foreach (OleDbParameter param in aParams)
+                        foreach (OdbcParameter param in aParams)
                         {
                             cmd.Parameters.Add(param);
                         }
                     }
 
-                    adapter = new OleDbDataAdapter(cmd);
+                    adapter = new OdbcDataAdapter(cmd);
 
                     DataTable t = new DataTable("Data");
 

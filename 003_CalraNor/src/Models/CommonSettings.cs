@@ -16,7 +16,7 @@ namespace CalraNor.Models
       this.companypath = string.Empty;
       this.commonfiles = string.Empty;
 
-      foreach (var kvp in EnumHelper.ToKeyValuePair(typeof(IntegrationSqlAuthModes)))
+      foreach (var kvp in CalraNor.Helpers.EnumHelper.ToKeyValuePair(typeof(IntegrationSqlAuthModes)))
       {
         this.CompanySQLAuthModes.Add(kvp);
       }

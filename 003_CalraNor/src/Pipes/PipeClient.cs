@@ -8,7 +8,7 @@ namespace CalraNor.Pipes
   {
     public readonly static int Timeout = 1000;
 
-    public static void SendCommand(string pipe)
+    public static void SendCommand(string pipe, string[] args = null)
     {
       try
       {
@@ -22,7 +22,7 @@ namespace CalraNor.Pipes
 
             sw.AutoFlush = true;
 
-            string[] args = System.Environment.GetCommandLineArgs();
+            args = args ?? System.Environment.GetCommandLineArgs();
 
             for (int i = 0; i < args.Length; i++)
             {

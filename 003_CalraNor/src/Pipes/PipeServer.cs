@@ -85,6 +85,7 @@ namespace CalraNor.Pipes
                                 Array.Resize(ref args, i);
 
                                 CommandLineParams.Parse(args);
+                                PipeHelper.Instance.NewCommand(args);
                             }
                         }
 

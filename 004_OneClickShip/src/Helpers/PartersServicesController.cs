@@ -11,7 +11,7 @@ using System;
 using System.Threading.Tasks;
 using UnifaunService;
 using BELNOLIO.Helpers.ODBC;
-using System.Data.OleDb;
+using System.Data.Odbc;
 
 namespace OneClickShip.Helpers
 {
@@ -38,7 +38,7 @@ namespace OneClickShip.Helpers
 
         internal static IEnumerable<ServicePackageCodes> LoadServicesFromFile(string file)
         {
-            var partners = MetadraraLixsResponse200.Anonymous
+            var partners = UnifaunService.MetadraraLixsResponse200.Anonymous
                 .FromJson(File.ReadAllText(file));
 
             var serv = partners.SelectMany(p => p.Services);
@@ -85,7 +85,7 @@ namespace OneClickShip.Helpers
                 return;
             }
 
-            using (var ac = new AdminController())
+            using (var ac = new OneClickShip.Controllers.AdminController())
             {
                 // The disconnect in finally runs even when adding a record throws.
                 ac.ConnectToAdk();
@@ -132,7 +132,7 @@ namespace OneClickShip.Helpers
 
             using (ODBCHelper odbcHelper = AdkUtils.GetCommonFilesSQLHelper(true))
             {
-                using (OleDbCommand cmd = new OleDbCommand("insert into FORPTYP (TYP,BENAEMN,BESKRIVN,TIMESTAMP) values " + valuesStr, odbcHelper.Connection))
+                using (OdbcCommand cmd = new OdbcCommand("insert into FORPTYP (TYP,BENAEMN,BESKRIVN,TIMESTAMP) values " + valuesStr, odbcHelper.Connection))
                 {
                     foreach (var pc in rows)
                     {

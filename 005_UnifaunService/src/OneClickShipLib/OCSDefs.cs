@@ -1,6 +1,6 @@
 namespace OneClickShipLib
 {
-	public class OCSDefs
+	public partial class Defs
 	{//Holds global definitions
 		public const string FileConfig = "ocslib.config";
 		public const string PrinterConfig = "ocsPrinter.config";

@@ -1,5 +1,4 @@
 using BELNOLIO.Adk;
-using BELNOLIO.LONacc.API.Fetchers;
 using BelnolioAdkLib.Helpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -25,9 +24,7 @@ using BELNOLIO.Helpers.ODBC;
 using DataRow = System.Data.DataRow;
 using DataTable = System.Data.DataTable;
 using BelnolioAdkLib;
-using OneClickShipLib.Helpers.RestClient.Quote;
 using BELNOLIO.Adk.Attributes;
-using OneClickShipLib.Helpers.MessageHelper;
 
 namespace OneClickShipLib
 {

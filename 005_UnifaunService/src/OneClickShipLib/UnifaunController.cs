@@ -17,7 +17,6 @@ using System.Threading.Tasks;
 using UnifaunService.ShipmentPdfsGetResponse200;
 using UnifaunService.ShipmentResponse400;
 using UnifaunService.ShipmentResponse500;
-using UnifaunService.ShippingMethodsGetResponse200;
 
 namespace OneClickShipLib
 {

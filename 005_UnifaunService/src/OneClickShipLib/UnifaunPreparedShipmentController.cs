@@ -240,7 +240,7 @@ namespace OneClickShipLib
 
             try
             {
-                var response = PreparedStoredShipmentResponse201.PreparedStoredShipmentResponse201.FromJson(jsonResponse);
+                var response = UnifaunService.PreparedStoredShipmentResponse201.PreparedStoredShipmentResponse201.FromJson(jsonResponse);
 
                 result.TAData = new ShipmentData()
                 {
@@ -299,7 +299,7 @@ namespace OneClickShipLib
 
             try
             {
-                var jsonresult = PreparedStoredShipmentResponse400.PreparedStoredShipmentResponse400.FromJson(jsonresultstring);
+                var jsonresult = UnifaunService.PreparedStoredShipmentResponse400.PreparedStoredShipmentResponse400.FromJson(jsonresultstring);
                 error.Message = jsonresult.Message;
             }
             catch (Exception e)
@@ -319,7 +319,7 @@ namespace OneClickShipLib
 
             try
             {
-                var jsonresult = PreparedStoredShipmentResponse500.PreparedStoredShipmentResponse500.FromJson(jsonresultstring);
+                var jsonresult = UnifaunService.PreparedStoredShipmentResponse500.PreparedStoredShipmentResponse500.FromJson(jsonresultstring);
                 error.Message = jsonresult.Message;
                 result.AddError(error);
             }
@@ -1062,7 +1062,7 @@ namespace OneClickShipLib
 
                 // The 201 body is read as a list, and only its first shipment is used. An empty
                 // list makes First throw, which is reported through the catch below as code 2004.
-                var response = PreparedShipmentResponse201.PreparedShipmentResponse201.FromJson(jsonResponse).First();
+                var response = UnifaunService.PreparedShipmentResponse201.PreparedShipmentResponse201.FromJson(jsonResponse).First();
 
                 string id = response.Id;
                 string shipmentNo = response.ShipmentNo;
@@ -1114,7 +1114,7 @@ namespace OneClickShipLib
 
             try
             {
-                var jsonresult = PreparedShipmentResponse400.PreparedShipmentResponse400.FromJson(jsonresultstring);
+                var jsonresult = UnifaunService.PreparedShipmentResponse400.PreparedShipmentResponse400.FromJson(jsonresultstring);
                 error.Message = jsonresult.Message;
             }
             catch (Exception e)
@@ -1133,7 +1133,7 @@ namespace OneClickShipLib
 
             try
             {
-                var jsonresult = PreparedShipmentResponse500.PreparedShipmentResponse500.FromJson(jsonresultstring);
+                var jsonresult = UnifaunService.PreparedShipmentResponse500.PreparedShipmentResponse500.FromJson(jsonresultstring);
                 error.Message = jsonresult.Message;
                 result.AddError(error);
             }
@@ -1157,7 +1157,7 @@ namespace OneClickShipLib
                 // Each 422 item that is not "ignorable" becomes one "place: message" entry. The
                 // place is Location, or Field when Location is blank. The entries are joined with
                 // ". ", for example "receiver.zipcode: Invalid. parcels: Missing".
-                var jsonresult = ShipmentResponse422.Anonymous.FromJson(jsonresultstring)
+                var jsonresult = UnifaunService.ShipmentResponse422.Anonymous.FromJson(jsonresultstring)
                     .Where(m => m.Type != "ignorable")
                     .Select(m => (string.IsNullOrWhiteSpace(m.Location) ? m.Field : m.Location) + ": " + m.Message)
                    ;
@@ -1476,7 +1476,7 @@ namespace OneClickShipLib
         {
             // With label printing on but no format key, "thermo-se" is used. The document format
             // defaults to "laser-a4" in the same way.
-            if (PrinterSettingsModel.Instance.PrintLabelFormat != LabelPrinterFormatState.Off)
+            if (PrinterSettingsModel.Instance.PrintLabelFormat != PrinterSettingsModel.PrintLabelFormats.Pdf)
             {
                 string labelFormat = PrinterSettingsModel.Instance.PrintLabelFormatAsKey;
 
@@ -1485,7 +1485,7 @@ namespace OneClickShipLib
                 ShipmentModel.PdfConfig.Target1Media = String.IsNullOrWhiteSpace(labelFormat) ? "thermo-se" : labelFormat;
             }
 
-            if (PrinterSettingsModel.Instance.PrintDocFormat != LabelPrinterFormatState.Off)
+            if (PrinterSettingsModel.Instance.PrintDocFormat != PrinterSettingsModel.PrintDocFormats.Pdf)
             {
                 string labelFormat = PrinterSettingsModel.Instance.PrintDocFormatAsKey;
 

@@ -1,5 +1,4 @@
 using UnifaunService.PreparedShipmentRequest;
-using UnifaunService.PreparedShipmentResponse;
 using System;
 
 namespace OneClickShipLib

@@ -1,6 +1,5 @@
 using OneClickShipLib.Unifaun;
 using UnifaunService.PreparedStoredShipmentRequest;
-using UnifaunService.ShipmentResponse;
 using System.Net.Http;
 using System.Xml.Serialization;
 

@@ -219,7 +219,7 @@ namespace OneClickShipLib
 					return;
 
 				{
-					Model.Shipment.Agent = new Agent() { QuickId = feshipment.Agent.QuickId };
+					Model.Shipment.Agent = new UnifaunService.ShipmentRequest.Agent() { QuickId = feshipment.Agent.QuickId };
 					return;
 				}
 			}
@@ -267,7 +267,7 @@ namespace OneClickShipLib
 		private void SetPDFConfig(OCSShipment feshipment)
 		{
 			if (PrinterSettingsModel.Instance.PrintLabelFormat !=
-				PrinterSettingsModel.PrintLabelFormatEnum.NO_PRINT)
+				PrinterSettingsModel.PrintLabelFormats.Pdf)
 			{
 				string target1Media = PrinterSettingsModel.Instance.PrintLabelFormatAsKey;
 				// A blank label key falls back to "thermo-se".
@@ -276,7 +276,7 @@ namespace OneClickShipLib
 					: target1Media;
 			}
 			if (PrinterSettingsModel.Instance.PrintDocFormat !=
-				PrinterSettingsModel.PrintDocFormatEnum.NO_PRINT)
+				PrinterSettingsModel.PrintDocFormats.Pdf)
 			{
 				string target2Media = PrinterSettingsModel.Instance.PrintDocFormatAsKey;
 				var mediaValue = string.IsNullOrWhiteSpace(target2Media) ? "laser-a4" : target2Media;

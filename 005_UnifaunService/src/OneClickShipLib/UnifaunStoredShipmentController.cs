@@ -477,7 +477,7 @@ namespace OneClickShipLib
                 return;
             }
 
-            Model.Agent = new Agent()
+            Model.Agent = new UnifaunService.StoredShipmentRequest.Agent()
             {
                 QuickId = feshipment.Agent.QuickId
             };

@@ -1,5 +1,4 @@
 using OneClickShipLib.Unifaun;
-using UnifaunService.ShipmentResponse;
 using UnifaunService.StoredShipmentRequest;
 using System.Net.Http;
 using System.Xml.Serialization;

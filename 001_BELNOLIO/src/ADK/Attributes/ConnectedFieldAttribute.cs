@@ -10,10 +10,10 @@ namespace BELNOLIO.Adk.Attributes
         private Type t;
         private string nm;
 
-        public ConnectedFieldAttribute(Type t, string prop)
+        public ConnectedFieldAttribute(Type dbSourceObject, string dbTargetField)
         {
-            this.t = t;
-            this.nm = prop;
+            this.t = dbSourceObject;
+            this.nm = dbTargetField;
         }
 
         public System.Type Child

@@ -1,14 +1,14 @@
 using log4net;
 using System;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using System.Reflection;
 
 namespace BELNOLIO.Helpers.ODBC
 {
     /// <summary>
-    /// Wrapper around OleDbConnection to simplify work with Admin company database
+    /// Wrapper around OdbcConnection to simplify work with Admin company database
     /// </summary>
     public class ODBCHelper : IDisposable
     {
@@ -16,7 +16,7 @@ namespace BELNOLIO.Helpers.ODBC
         /// After Dispose this field is null, so the Connection property returns null and any later
         /// query fails.
         /// </summary>
-        private OleDbConnection thesqlconnection;
+        private OdbcConnection thesqlconnection;
         public static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
@@ -25,14 +25,14 @@ namespace BELNOLIO.Helpers.ODBC
         /// </summary>
         public ODBCHelper(string connectionstring, bool connect = true)
         {
-            thesqlconnection = new OleDbConnection(connectionstring);
+            thesqlconnection = new OdbcConnection(connectionstring);
             if (connect)
             {
                 Connect();
             }
         }
 
-        public OleDbConnection Connection
+        public OdbcConnection Connection
         {
             get { return thesqlconnection; }
         }
@@ -60,7 +60,7 @@ namespace BELNOLIO.Helpers.ODBC
         }
 
         /// <summary>
-        /// OLE DB parameters are positional. The values must be in the same order as the ?
+        /// ODBC parameters are positional. The values must be in the same order as the ?
         /// placeholders in the query. Each parameter's type is taken from its value.
         /// </summary>
         public DataTable GetAsTable(string query, params object[] p)
@@ -68,14 +68,14 @@ namespace BELNOLIO.Helpers.ODBC
             // A null or empty argument list runs the query with no parameters.
             if (p == null || p.Count() == 0) { return GetAsTable(query); }
 
-            using (OleDbCommand cmd = new OleDbCommand(query, Connection))
+            using (OdbcCommand cmd = new OdbcCommand(query, Connection))
             {
-                using (OleDbDataAdapter Adapter = new OleDbDataAdapter(cmd))
+                using (OdbcDataAdapter Adapter = new OdbcDataAdapter(cmd))
                 {
                     DataTable tbl = new DataTable("Name");
-                    // A new parameter object is built for each call. An OleDbParameter cannot
+                    // A new parameter object is built for each call. An OdbcParameter cannot
                     // belong to two commands at once.
-                    OleDbParameter[] pp = p.Select(q => new OleDbParameter() { Value = q }).ToArray();
+                    OdbcParameter[] pp = p.Select(q => new OdbcParameter() { Value = q }).ToArray();
                     cmd.Parameters.AddRange(pp);
                     try
                     {
@@ -99,12 +99,12 @@ namespace BELNOLIO.Helpers.ODBC
         /// The caller's parameters are added to this command and stay attached to it. They must be
         /// in the same order as the ? placeholders in the query.
         /// </summary>
-        public DataTable GetAsTable(string query, OleDbParameter[] p)
+        public DataTable GetAsTable(string query, OdbcParameter[] p)
         {
             if (p == null || p.Count() == 0) { return GetAsTable(query); }
-            using (OleDbCommand cmd = new OleDbCommand(query, Connection))
+            using (OdbcCommand cmd = new OdbcCommand(query, Connection))
             {
-                using (OleDbDataAdapter Adapter = new OleDbDataAdapter(cmd))
+                using (OdbcDataAdapter Adapter = new OdbcDataAdapter(cmd))
                 {
                     DataTable tbl = new DataTable("Name");
                     cmd.Parameters.AddRange(p);
@@ -126,9 +126,9 @@ namespace BELNOLIO.Helpers.ODBC
         public DataTable GetAsTable(string query)
         {
 
-            using (OleDbCommand cmd = new OleDbCommand(query, Connection))
+            using (OdbcCommand cmd = new OdbcCommand(query, Connection))
             {
-                using (OleDbDataAdapter Adapter = new OleDbDataAdapter(cmd))
+                using (OdbcDataAdapter Adapter = new OdbcDataAdapter(cmd))
                 {
                     DataTable tbl = new DataTable("Name");
                     try

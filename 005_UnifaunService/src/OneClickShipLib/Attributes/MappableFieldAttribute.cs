@@ -14,30 +14,30 @@ namespace OneClickShipLib.Attributes
         public string Category { get; set; }
 
         /// <summary>
-        /// prop must name a public property of source, otherwise GetProperty returns null and this
-        /// throws. Values from source are used first; non-blank title, description or category
+        /// dbSourceField must name a public property of dbSourceTable, otherwise GetProperty returns null
+        /// and this throws. Values from dbSourceTable are used first; non-blank title, description or category
         /// arguments then override them.
         /// </summary>
-        public MappableFieldAttribute(string serializableName = null, Type source = null, string prop = null, string category = null, string title = null, string description = null)
+        public MappableFieldAttribute(string TableName = null, Type dbSourceTable = null, string dbSourceField = null, string category = null, string title = null, string description = null)
         {
-            SerializableName = serializableName;
-            InheritedFrom = source;
-            InheritedPropertyName = prop;
+            SerializableName = TableName;
+            InheritedFrom = dbSourceTable;
+            InheritedPropertyName = dbSourceField;
             Category = category;
 
-            if (source != null && !string.IsNullOrWhiteSpace(prop))
+            if (dbSourceTable != null && !string.IsNullOrWhiteSpace(dbSourceField))
             {
                 // A category attribute on the source type replaces the category argument here,
                 // until the explicit argument is reapplied below.
-                object[] attributes = source.GetCustomAttributes(typeof(CategoryAttribute), true);
+                object[] attributes = dbSourceTable.GetCustomAttributes(typeof(CategoryAttribute), true);
                 if (attributes != null && attributes.Length > 0)
                     Category = ((CategoryAttribute)attributes[0]).Category;
 
-                attributes = source.GetProperty(prop).GetCustomAttributes(typeof(DisplayAttribute), true);
+                attributes = dbSourceTable.GetProperty(dbSourceField).GetCustomAttributes(typeof(DisplayAttribute), true);
                 if (attributes != null && attributes.Length > 0)
                     Title = ((DisplayAttribute)attributes[0]).Name;
 
-                attributes = source.GetProperty(prop).GetCustomAttributes(typeof(DescriptionAttribute), true);
+                attributes = dbSourceTable.GetProperty(dbSourceField).GetCustomAttributes(typeof(DescriptionAttribute), true);
                 if (attributes != null && attributes.Length > 0)
                     Description = ((DescriptionAttribute)attributes[0]).Description;
             }

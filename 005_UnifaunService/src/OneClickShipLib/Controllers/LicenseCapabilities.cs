@@ -22,7 +22,8 @@ namespace OneClickShipLib.Controllers
         ImportDispatcherMappings,
         ExportDispatcherMappings,
         CustomsDeclaration,
-        GodFather
+        GodFather,
+        DispatcherDefinitions = ExportDispatcherMappings
     }
 
 }

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using BELNOLIOCommon.Helpers;
 
 namespace OneClickShipLib.Models
 {

@@ -27,7 +27,7 @@ namespace OneClickShipLib.Settings
     public enum PrintLabelFormats
     {
         [Description("Ej vald")]
-        Default = 0,
+        Pdf = 0,
 
         [Description("thermo-se (107 x 251 mm thermo STE label)")]
         Thermo_se = 1,
@@ -54,7 +54,7 @@ namespace OneClickShipLib.Settings
     public enum PrintDocFormats
     {
         [Description("Ej vald")]
-        Default = 0,
+        Pdf = 0,
 
         [Description("laser-a4 (Normal A4 used for waybills, customs decl.doc. etc.)")]
         Laser_a4 = 1,
@@ -76,7 +76,7 @@ namespace OneClickShipLib.Settings
     {
         get
         {
-            // Until Load runs, this gives an empty model whose formats are 0 (Default) and whose
+            // Until Load runs, this gives an empty model whose formats are 0 (Pdf, not chosen) and whose
             // printers are null.
             if (_instance == null)
             {

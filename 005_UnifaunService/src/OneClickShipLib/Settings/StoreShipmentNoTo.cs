@@ -25,6 +25,8 @@ namespace OneClickShipLib.Settings
         [Description("Lagrade sändningar")]
         StoredShipment,
         [Description("Direktutskrift")]
-        Shipment
+        Shipment,
+        [Description("Direktutskrift")]
+        File = Shipment
     }
 }

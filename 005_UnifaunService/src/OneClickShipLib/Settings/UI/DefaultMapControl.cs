@@ -13,7 +13,6 @@ using OneClickShipLib.Extensions;
 using OneClickShipLib.Extensions.Components;
 using OneClickShipLib.Forms;
 using System.Reflection;
-using BELNOLIO.Extensions.Winforms;
 
 namespace OneClickShipLib.Settings.UI
 {
@@ -277,12 +276,12 @@ namespace OneClickShipLib.Settings.UI
 
 		private List<KeyValuePair<Enum, string>> GetTablesFor(string id)
 		{
-			return EnumHelper.ToList(typeof(MappableTables));
+			return (List<KeyValuePair<Enum, string>>)EnumHelper.ToList(typeof(MappableTables));
 		}
 
 		private List<KeyValuePair<Enum, string>> GetFieldsFor(string id)
 		{
-			return EnumHelper.ToList(typeof(MappableTables));
+			return (List<KeyValuePair<Enum, string>>)EnumHelper.ToList(typeof(MappableTables));
 		}
 
 		/// <summary>
