@@ -7,6 +7,7 @@ using OneClickShip.Models;
 using OneClickShip.UserControls;
 using OneClickShipLib.Components;
 using OneClickShipLib.Controllers;
+using OneClickShipLib.Forms;
 using OneClickShipLib.Models;
 using OneClickShipLib.Properties;
 using OneClickShipLib.Settings;

@@ -323,7 +323,7 @@ public class AdkUtils : IDisposable
                 xmlNode.ParentNode.RemoveChild(xmlNode);
             }
         }
-        else if (xmlNode3 == null)
+        else if (!removeItem && xmlNode3 == null)
         {
             // A new item gets the title as its text. An existing item keeps its text, because only
             // its attributes are updated below.

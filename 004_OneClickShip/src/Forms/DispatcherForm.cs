@@ -1,7 +1,9 @@
+using log4net;
 using OneClickShip.UserControls;
 using OneClickShipLib.Settings;
 using OneClickShipLib.Settings.UI;
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace OneClickShip
@@ -14,6 +16,8 @@ namespace OneClickShip
     /// </summary>
     public class DispatcherForm : Form
     {
+        public static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
         private SettingsModel _datasource;
         private TreeView treeView1;
         private Panel hostPanel;
@@ -59,22 +63,45 @@ namespace OneClickShip
         }
 
         /// <summary>
+        /// Opens on the list of dispatchers.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            treeView1.SelectedNode = dispatchersNode;
+        }
+
+        /// <summary>
         /// The default mapping control is made on first use, because its Load needs the settings.
+        /// A page that fails to open is reported and the panel stays empty.
         /// </summary>
         private void TreeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             var node = e.Node as SettingsTreeNode;
-            if (node == defaultNode && defaultNode.LinkedControl == null && _datasource != null)
-            {
-                defaultNode.LinkedControl = new DefaultMapControl() { DataSource = _datasource };
-            }
-            hostPanel.Controls.Clear();
-            if (node?.LinkedControl != null)
-            {
-                node.LinkedControl.Dock = DockStyle.Fill;
-                hostPanel.Controls.Add(node.LinkedControl);
-            }
             removeButton.Enabled = node is DispatcherTreeNode;
+            hostPanel.Controls.Clear();
+            try
+            {
+                if (node == defaultNode && defaultNode.LinkedControl == null && _datasource != null)
+                {
+                    defaultNode.LinkedControl = new DefaultMapControl() { DataSource = _datasource };
+                }
+                if (node?.LinkedControl != null)
+                {
+                    node.LinkedControl.Dock = DockStyle.Fill;
+                    hostPanel.Controls.Add(node.LinkedControl);
+                }
+            }
+            catch (Exception ex)
+            {
+                hostPanel.Controls.Clear();
+                if (node == defaultNode)
+                {
+                    defaultNode.LinkedControl = null;
+                }
+                logger.Error("Failed to open settings page " + e.Node?.Text, ex);
+                MessageBox.Show("Kan inte visa " + e.Node?.Text + ": " + ex.Message, "Transportörer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void SelectDispatcher(Dispatcher dispatcher)
