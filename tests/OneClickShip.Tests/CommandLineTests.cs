@@ -2,6 +2,9 @@ using CalraNor.Helpers;
 using CalraNor.Models;
 using OneClickShip.Controllers;
 using OneClickShip.Helpers.Application;
+using OneClickShip.Models;
+using OneClickShipLib.Unifaun;
+using Dispatcher = OneClickShipLib.Settings.Dispatcher;
 using OneClickShipLib.Settings;
 using System;
 using System.Collections.Generic;
@@ -194,36 +197,201 @@ namespace OneClickShip.Tests
             var invoice = ApplicationCommandLines.Parse(new[] { "OneClickShip.exe", "/register", "REG_ID_INVOICE", "/id", "7" });
             Assert.Equal(VismaRegisterCommandLine.Invoicing, invoice.Register);
         }
+    }
+
+    /// <summary>
+    /// The window's side: a start command (the start line that MainForm's load queues, or a second
+    /// start's line from the pipe) reaches MainForm.OnNewAction, which opens the order or books it.
+    /// The program is set up as Program.Main sets it up, on the stand-in company and the Unifaun
+    /// stand-in.
+    /// </summary>
+    [Collection("Settings")]
+    public class CommandLineWindowTests : IClassFixture<ShippingTests.UnifaunStandIn>, IDisposable
+    {
+        private readonly ShippingTests.UnifaunStandIn unifaun;
+        private readonly StandIn visma = new StandIn();
+        private readonly string dataDir = LibraryTests.NewTempFolder();
+        private readonly string printFolder = LibraryTests.NewTempFolder();
+        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "005_UnifaunService", "src", "OneClickShipLib");
+        private static readonly Type program = typeof(MainForm).Assembly.GetType("OneClickShip.Program");
+
+        public CommandLineWindowTests(ShippingTests.UnifaunStandIn unifaun)
+        {
+            this.unifaun = unifaun;
+            SettingsModel.DataPath = dataDir;
+            if (!ApplicationController.AdkMenuItems.Any())
+            {
+                typeof(ApplicationController).GetMethod("Init", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            }
+            KodlistorHelper.Instance = KodlistorHelper.Load(Path.Combine(libRoot, "Unifaun", "kodlistor.xlsx"));
+            KodlistorHelper.LoadCurrentPackageCodes(Path.Combine(libRoot, "Data", "currentkollislag.xml"));
+            typeof(UISettings).GetProperty("Instance", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, new UISettings { CompanyPath = visma.CompanyPath, CommonFiles = visma.CommonFiles });
+            SettingsModel.Load();
+            var settings = SettingsModel.Instance;
+            settings.TAApiKey = ShippingTests.UnifaunStandIn.ApiKey;
+            settings.DirectPrintFolder = printFolder;
+            settings.SaveShipmentNo = SaveShipmentNoTo.OrderLocalRemark;
+            settings.UseLabelShipmentNoInVA = true;
+            settings.CreateKolliMode = CreateKolliItemsModes.FromKolliTable;
+            settings.AddDispatcher(new Dispatcher { Code = "PN", ServiceCode = "P19" });
+            // Program.Main itself does not load the printer settings (only the print settings
+            // screen does); without them the booking has no label media.
+            PrinterSettingsModel.Load();
+            PrinterSettingsModel.Instance.PrinterLabel = "Etikett1";
+            PrinterSettingsModel.Instance.PrinterDoc = "Laser1";
+            string printerStub = Path.Combine(LibraryTests.RepoRoot, "stubs", "Printer");
+            string path = Environment.GetEnvironmentVariable("PATH") ?? string.Empty;
+            if (!path.StartsWith(printerStub + Path.PathSeparator))
+            {
+                Environment.SetEnvironmentVariable("PATH", printerStub + Path.PathSeparator + path);
+            }
+            Environment.SetEnvironmentVariable("OCS_PRINTER_DIR", printFolder);
+            program.GetMethod("SettingsModel_AfterLoadSettings").Invoke(null, new object[] { null, EventArgs.Empty });
+        }
+
+        public void Dispose()
+        {
+            // One window per test here, where the program has one for its life: the handlers that
+            // its load attached go with it.
+            foreach (var owner in new object[] { ApplicationCommandLines.Instance, PipeHelper.Instance })
+            {
+                owner.GetType().GetField("OnNewCommand", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, null);
+            }
+            typeof(BELNOLIO.WebUpdating.UpdateController).GetField("OnDownloadProgress", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(BELNOLIO.WebUpdating.UpdateController.Instance, null);
+            visma.Dispose();
+            foreach (var folder in new[] { dataDir, printFolder })
+            {
+                try { Directory.Delete(folder, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>
+        /// Shows the window as Application.Run does; the licence question its load asks (there is
+        /// no licence here) is answered No, as a user without one answers it.
+        /// </summary>
+        private static MainForm Open()
+        {
+            var form = new MainForm();
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var other in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != form && !f.IsDisposed && f.Visible && f.Modal).ToArray())
+                {
+                    try { other.DialogResult = System.Windows.Forms.DialogResult.No; } catch (ObjectDisposedException) { }
+                }
+            };
+            answer.Start();
+            form.FormClosed += (s, e) => answer.Dispose();
+            form.Show();
+            return form;
+        }
+
+        private static void Until(Func<bool> done, int seconds = 60)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static T Field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static OneClickShipSvc.OCSShipment Shown(MainForm form)
+        {
+            return Field<System.Windows.Forms.BindingSource>(form, "shipmentBS").DataSource as OneClickShipSvc.OCSShipment;
+        }
+
+        private string[] VismaStarts(int menuItem, string orderNo, params string[] more)
+        {
+            var line = ApplicationController.AdkMenuItems[menuItem].Params.Replace("%F", visma.CompanyPath).Replace("%R", "REG_ID_ORDER").Replace("%U", orderNo).Replace("%G", visma.CommonFiles);
+            return new[] { ApplicationController.AdkMenuItems[menuItem].ExePath }.Concat(line.Split(' ')).Concat(more).ToArray();
+        }
+
+        private static void StartCommand(MainForm form, string[] args)
+        {
+            typeof(MainForm).GetMethod("EnqueueStartCommand", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { args });
+        }
 
         [Fact]
-        public void SecondStart_HandsItsArgumentsToTheFirst()
+        public void MenuStartForAnOrder_OpensTheOrdersShipment()
         {
-            // Program.Main, PipeMode 1: the first start finds no pipe and listens.
+            using (var form = Open())
+            {
+                StartCommand(form, VismaStarts(0, "1001"));
+                Until(() => Shown(form) != null);
+
+                Assert.Equal(1001, Shown(form)?.OrderNo);
+                Assert.Equal(1, Field<System.Windows.Forms.TabControl>(form, "Tabs").SelectedIndex);
+                Assert.Equal(visma.CompanyPath, ((UISettings)typeof(UISettings).GetProperty("Instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).CompanyPath);
+                Assert.Equal(UISettings.UIModes.VAClickToShip, UISettings.UIMode);
+            }
+        }
+
+        [Fact]
+        public void MenuStartFromTheInvoiceRegister_StaysOnTheOrderList()
+        {
+            using (var form = Open())
+            {
+                StartCommand(form, new[] { "OneClickShip.exe", "/vismapath", visma.CompanyPath, "/register", "REG_ID_INVOICE", "/id", "1001" });
+                Until(() => false, 3);
+
+                // Invoices are not handled yet: the lookup fails and the window goes back to the list.
+                Assert.Null(Shown(form));
+                Assert.Equal(0, Field<System.Windows.Forms.TabControl>(form, "Tabs").SelectedIndex);
+                Assert.False(System.Windows.Forms.Application.UseWaitCursor);
+            }
+        }
+
+        [Fact]
+        public void SendStart_BooksTheOrderAndEndsTheProgram()
+        {
+            using (var form = Open())
+            {
+                // The send ends with Application.Exit; the test process is not ended with it: the
+                // window notes the call and stays.
+                var exitCalled = new ManualResetEventSlim();
+                form.FormClosing += (s, e) =>
+                {
+                    if (e.CloseReason == System.Windows.Forms.CloseReason.ApplicationExitCall)
+                    {
+                        e.Cancel = true;
+                        exitCalled.Set();
+                    }
+                };
+                StartCommand(form, VismaStarts(0, "1001", "/send"));
+                Until(() => exitCalled.IsSet, 90);
+
+                Assert.True(exitCalled.IsSet, "the program did not end");
+                string remark = visma.Query("select LOKALANM from OOF where DOKNR = ?", 1001).Rows[0][0] as string ?? string.Empty;
+                Assert.StartsWith("Sändningsnr: ", remark);
+                string no = remark.Substring("Sändningsnr: ".Length);
+                Assert.Equal("1001", (string)unifaun.BookedShipment(no)["orderNo"]);
+            }
+        }
+
+        [Fact]
+        public void SecondStart_WithPipeMode1_OpensItsOrderInTheFirstWindow()
+        {
+            // Program.Main, PipeMode 1: the first start finds no pipe, listens and opens its window.
             PipeHelper.PipeName = "OneClickShip" + Environment.UserName + Guid.NewGuid().ToString("N");
             Assert.False(PipeHelper.SendToPipe(new[] { "OneClickShip.exe" }));
             PipeHelper.StartNewPipes = true;
             PipeHelper.Instance.Init();
-
-            string[] got = null;
-            var arrived = new ManualResetEventSlim();
-            EventHandler<PipeHelper.PipeCommandArgs> handler = (s, e) => { got = e.Args; arrived.Set(); };
-            PipeHelper.Instance.OnNewCommand += handler;
-            try
+            using (var form = Open())
             {
-                // The second start sends its command line and exits.
-                Assert.True(PipeHelper.SendToPipe(VismaStarts(ApplicationController.AdkMenuItems[0], "1003")));
-                Assert.True(arrived.Wait(10000));
-            }
-            finally
-            {
-                PipeHelper.Instance.OnNewCommand -= handler;
-                PipeHelper.Instance.Dispose();
-            }
+                // The second start hands its line to the first and ends.
+                Assert.True(PipeHelper.SendToPipe(VismaStarts(0, "1003")));
+                Until(() => Shown(form) != null);
 
-            var cmd = ApplicationCommandLines.Parse(got);
-            Assert.Equal("1003", cmd.DocumentNumber);
-            Assert.Equal(VismaRegisterCommandLine.OrderManagement, cmd.Register);
-            Assert.Equal(company, cmd.VismaPath);
+                Assert.Equal(1003, Shown(form)?.OrderNo);
+                form.Close();
+            }
         }
     }
 }

@@ -40,7 +40,7 @@ namespace OneClickShip.Helpers
 
         internal static void DownloadExportFile()
         {
-            OneClickShipLib.Helpers.ResourceHelper.Download(FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.Download), "http://download.example/oneclickship/importdispatchers.xml");
+            OneClickShipLib.Helpers.ResourceHelper.Download(FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.Download), Defs.PRECONFIGURED_DISPATCHERS_URI);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace OneClickShip.Helpers
     internal class PartersServicesController
     {
         /// <summary>
-        /// Returns at once without waiting, so the file may not exist or may still be stale when
-        /// the caller goes on. Errors inside the task are not seen by the caller.
+        /// Waits for the download, so the caller reads the fresh file; errors reach the caller.
         /// </summary>
         internal static void DownloadToFile(string file)
         {
@@ -33,7 +32,7 @@ namespace OneClickShip.Helpers
                 // Asks for the catalogue in Swedish and stores the raw JSON unchanged.
                 var json = await UnifaunController.GetPartnersServices("sv");
                 File.WriteAllText(file, json);
-            }).ConfigureAwait(false);
+            }).GetAwaiter().GetResult();
         }
 
         internal static IEnumerable<ServicePackageCodes> LoadServicesFromFile(string file)

@@ -6,9 +6,10 @@ namespace OneClickShipLib
 		public const string PrinterConfig = "ocsPrinter.config";
 		public const string PreDefinedDispatchersFile = "predefineddispatchers.xml";
 		/// <summary>
-		/// The URI ends in the same file name as ImportDispatchersFile.
+		/// The URI ends in the same file name as ImportDispatchersFile. It lies on the maker's
+		/// download server, the update server of the UpdateServerURI setting.
 		/// </summary>
-		public const string PRECONFIGURED_DISPATCHERS_URI = "http://download.example/oneclickship/importdispatchers.xml";
+		public static string PRECONFIGURED_DISPATCHERS_URI => new System.Uri(BELNOLIO.WebUpdating.UpdateController.Instance.ServerUri, "oneclickship/importdispatchers.xml").AbsoluteUri;
 		public const string ImportDispatchersFile = "importdispatchers.xml";
 		public const string ImportPartnersServicesFile = "importpartnersservices.json";
 		/// <summary>

@@ -208,6 +208,7 @@ namespace OneClickShipLib.Settings
                 throw;
             }
 
+            PrinterSettingsModel.Load(); // The printer choices (ocsPrinter.config) load with the settings.
             AfterLoadSettings?.Invoke(_instance, EventArgs.Empty);
         }
 
