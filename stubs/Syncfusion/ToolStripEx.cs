@@ -1,6 +1,6 @@
 // Stand-in for Syncfusion's ToolStripEx (Syncfusion.Windows.Forms.Tools): a group of buttons on a
 // ribbon tab. Here a plain ToolStrip without grip, sized to its items (also to a taller
-// ToolStripPanelItem column).
+// ToolStripPanelItem column) whenever it lays them out.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,18 +16,22 @@ namespace Syncfusion.Windows.Forms.Tools
             AutoSize = false;
         }
 
-        protected override void OnItemAdded(ToolStripItemEventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnItemAdded(e);
             int width = Padding.Horizontal + 4;
             int height = 25;
             foreach (ToolStripItem item in Items)
             {
+                if (!item.Available) continue;
                 var size = item is ToolStripControlHost ? item.Size : item.GetPreferredSize(Size.Empty);
                 width += size.Width + item.Margin.Horizontal;
                 height = Math.Max(height, size.Height + item.Margin.Vertical + Padding.Vertical + 4);
             }
-            Size = new Size(width, height);
+            if (Size != new Size(width, height))
+            {
+                Size = new Size(width, height);
+            }
+            base.OnLayout(e);
         }
     }
 }
