@@ -23,6 +23,7 @@ export MONO_IOMAP=all
 # 1. Build.
 dotnet build app/OneClickShip.csproj -nologo -v q -p:BuildRoot="$build"
 dotnet build stubs/UnifaunServer/UnifaunServer.csproj -nologo -v q -p:BuildRoot="$build"
+dotnet build stubs/UpdateServer/UpdateServer.csproj -nologo -v q -p:BuildRoot="$build"
 bin="$build/bin/OneClickShip/Debug/net48"
 server="$build/bin/UnifaunServer/Debug/net48/UnifaunServer.exe"
 
@@ -34,7 +35,10 @@ common="$run/visma/Gemensamma"
 # 3. The Unifaun stand-in (stopped again when the program ends).
 mono "$server" "$port" "$apikey" > "$run/unifaun.log" 2>&1 &
 server_pid=$!
-trap 'kill $server_pid 2>/dev/null || true' EXIT
+# The update server stand-in on the port of UpdateServerURI (8586 in the config).
+mono "$build/bin/UpdateServer/Debug/net48/UpdateServer.exe" 8586 > "$run/update.log" 2>&1 &
+update_pid=$!
+trap 'kill $server_pid $update_pid 2>/dev/null || true' EXIT
 for _ in $(seq 1 50); do
   if (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then break; fi
   kill -0 $server_pid 2>/dev/null || { echo "The Unifaun stand-in did not start (port $port taken?), see $run/unifaun.log" >&2; exit 1; }
@@ -45,7 +49,7 @@ done
 data="$run/data"
 mkdir -p "$data"
 config="$bin/OneClickShip.exe.config"
-perl -0pi -e "s#(<setting name=\"DataPath\" serializeAs=\"String\">\\s*<value)( />|>[^<]*</value>)#\\1>$data</value>#g; s#http://127.0.0.1:[0-9]*/rs-extapi/v1/#http://127.0.0.1:$port/rs-extapi/v1/#" "$config"
+perl -0pi -e "s#(<setting name=\"DataPath\" serializeAs=\"String\">\\s*<value)( />|>[^<]*</value>)#\\1>$data</value>#g; s#http://127.0.0.1:[0-9]*/rs-extapi/v1/#http://127.0.0.1:$port/rs-extapi/v1/#; s#value=\"remote-assistance.sh\"#value=\"$root/stubs/RemoteAssistance/remote-assistance.sh\"#" "$config"
 cat > "$run/settings.cs" <<EOF
 OneClickShipLib.Settings.SettingsModel.DataPath = "$data";
 OneClickShipLib.Settings.SettingsModel.Load();

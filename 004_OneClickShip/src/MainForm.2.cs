@@ -92,9 +92,9 @@ namespace OneClickShip
 
                         UISettings.UIMode = UISettings.UIModes.VAClickToShip;
 
-                        // The send runs off the UI thread. Application.Exit is reached whether the
-                        // send succeeded, was skipped or threw, so a Send command always ends the
-                        // process after one order.
+                        // The send runs off the UI thread. Application.Exit is reached (on the UI
+                        // thread) whether the send succeeded, was skipped or threw, so a Send command
+                        // always ends the process after one order.
                         Task.Factory.StartNew(async () =>
                         {
                             var controller = new ApplicationController();
@@ -126,7 +126,7 @@ namespace OneClickShip
                                 LogController.Instance.ItemError(string.Format($"Misslyckades att hantera order {documentNumber}"), ex);
                             }
 
-                            Application.Exit();
+                            this.BeginInvoke(new Action(Application.Exit));
                         }).ConfigureAwait(false);
                         break;
                     }
