@@ -244,7 +244,7 @@ namespace OneClickShip
 
                 // Queued after every handler and binding is in place, so a command to open an
                 // order finds the form ready.
-                EnqueueStartCommand(Environment.GetCommandLineArgs());
+                this.Shown += (s, a) => EnqueueStartCommand(Environment.GetCommandLineArgs());
 
                 // This has its own catch, so a failed licence check only prompts the user to
                 // register and does not abort the form load.
