@@ -7,4 +7,13 @@ runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all
 # The printer stand-in (an lp command) goes first on PATH.
 export PATH="$PWD/stubs/Printer:$PATH"
-xvfb-run -a mono "$runner" tests/OneClickShip.Tests/bin/Debug/net48/OneClickShip.Tests.dll -noshadow -parallel none
+log="$(mktemp)"
+set +e
+xvfb-run -a mono "$runner" tests/OneClickShip.Tests/bin/Debug/net48/OneClickShip.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+set -e
+# The runner's summary as a plain closing line.
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" | tail -1 |
+  { read -r total errors failed skipped; echo "$((total - errors - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"; }
+rm -f "$log"
+exit "$rc"
