@@ -74,8 +74,10 @@ namespace OneClickShip
             {
                 case CommandLineActionTypes.All:
                     // Complex mode is read by BeginUpdateOrderList, which selects every row once
-                    // and then drops back to Normal.
+                    // and then drops back to Normal; the list is loaded again for it (a load under
+                    // way reads it itself).
                     UISettings.UIMode = UISettings.UIModes.Complex;
+                    BeginUpdateOrderList();
                     break;
                 case CommandLineActionTypes.Send:
                     {

@@ -294,6 +294,7 @@ namespace OneClickShip
         }
 
         private void VisaStartväxlarToolStripMenuItem_Click(object sender, EventArgs e) {
+            MessageBox.Show(Helpers.Application.ApplicationCommandLines.GetHelpText(), "Startväxlar");
         }
 
         private void OmToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -550,6 +551,7 @@ namespace OneClickShip
                     // No list has been loaded yet, so there is nothing to filter.
                     if (f == null) return;
 
+                    bsDocuments.Position = 0;
                     bsDocuments.DataSource = new SortableBindingList<GetDocumentListResponseItem>(f);
                 }
             }

@@ -23,7 +23,7 @@ namespace Syncfusion.Windows.Forms.Tools
             foreach (ToolStripItem item in Items)
             {
                 if (!item.Available) continue;
-                var size = item is ToolStripControlHost ? item.Size : item.GetPreferredSize(Size.Empty);
+                var size = item.GetPreferredSize(Size.Empty);
                 width += size.Width + item.Margin.Horizontal;
                 height = Math.Max(height, size.Height + item.Margin.Vertical + Padding.Vertical + 4);
             }

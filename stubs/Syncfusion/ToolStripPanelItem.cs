@@ -15,6 +15,25 @@ namespace Syncfusion.Windows.Forms.Tools
             Items = new ItemCollection(this);
         }
 
+        /// <summary>
+        /// The column's size, measured when the group lays it out (the designer sets the texts of its
+        /// items after adding them): the rows below each other, as wide as the widest.
+        /// </summary>
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            int width = 0;
+            int y = 0;
+            foreach (Control row in Control.Controls)
+            {
+                var size = row.GetPreferredSize(Size.Empty);
+                row.Bounds = new Rectangle(0, y, size.Width, size.Height);
+                y += size.Height;
+                width = Math.Max(width, size.Width);
+            }
+            Control.Size = new Size(width, y);
+            return Control.Size;
+        }
+
         /// <summary>The stacked items.</summary>
         public ItemCollection Items { get; }
 
@@ -27,27 +46,15 @@ namespace Syncfusion.Windows.Forms.Tools
                 this.owner = owner;
             }
 
-            /// <summary>Adds the items below each other, one row each.</summary>
+            /// <summary>Adds the items below each other, one row each; GetPreferredSize places the rows.</summary>
             public void AddRange(ToolStripItem[] items)
             {
-                var panel = owner.Control;
-                int width = panel.Width;
-                int y = 0;
-                foreach (Control row in panel.Controls)
-                {
-                    y = Math.Max(y, row.Bottom);
-                }
                 foreach (var item in items)
                 {
-                    var row = new ToolStrip { Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden, AutoSize = true, Location = new Point(0, y) };
+                    var row = new ToolStrip { Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden, AutoSize = true };
                     row.Items.Add(item);
-                    panel.Controls.Add(row);
-                    var size = row.GetPreferredSize(Size.Empty);
-                    row.Size = size;
-                    y += size.Height;
-                    width = Math.Max(width, size.Width);
+                    owner.Control.Controls.Add(row);
                 }
-                owner.Size = new Size(width, y);
             }
         }
     }

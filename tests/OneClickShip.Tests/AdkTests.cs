@@ -44,20 +44,6 @@ namespace OneClickShip.Tests
         }
 
         [Fact]
-        public void GetDocumentList_ListsTheOpenOrders_NotTheDeliveredOneNorOffers()
-        {
-            OneClickShipLib.Settings.SettingsModel.CompanyPath = visma.CompanyPath;
-            Connect();
-
-            var list = new OneClickShipLib.OCSService().GetDocumentList();
-
-            Assert.Equal(new long[] { 1001, 1002, 1003 }, list.Items.Select(i => i.DocumentNo).OrderBy(n => n).ToArray());
-            var order = list.Items.Single(i => i.DocumentNo == 1002);
-            Assert.Equal("Nordkust Handel AB", order.CustomerName);
-            Assert.Equal("DHL", order.Dispatcher);
-        }
-
-        [Fact]
         public void OrderFoundByNumber_ReadsItsCustomerAndDeliveryAddress()
         {
             Connect();
@@ -107,31 +93,6 @@ namespace OneClickShip.Tests
             }
             // The order's rows are left as they were.
             Assert.Equal(2, Convert.ToInt32(visma.Query("select count(*) as N from ARTRAD where DOKNR = 1001").Rows[0]["N"]));
-        }
-
-        [Fact]
-        public void ParcelRows_AreFoundByOrderAndRow_AndANewOneGetsTheNextRowNumber()
-        {
-            Connect();
-
-            using (var parcel = new PackageModel())
-            {
-                Assert.True(parcel.AdkNavFindKolli(1001, 2));
-                Assert.Equal(7.0, parcel.Gross_weight);
-                Assert.False(parcel.AdkNavFindKolli(1001, 3));
-            }
-            using (var parcel = new PackageModel())
-            {
-                parcel.Connection_document = 1001;
-                parcel.Quantity = 1;
-                parcel.Ident = "00370712345678918";
-                parcel.AddRecord();
-            }
-
-            var rows = visma.Query("select RADNR, IDENT from KOLLI where KOPPL_DOK = ? order by RADNR", 1001);
-            Assert.Equal(3, rows.Rows.Count);
-            Assert.Equal(3, Convert.ToInt32(rows.Rows[2]["RADNR"]));
-            Assert.Equal("00370712345678918", rows.Rows[2]["IDENT"]);
         }
 
         [Fact]

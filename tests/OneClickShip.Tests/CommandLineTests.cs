@@ -349,6 +349,23 @@ namespace OneClickShip.Tests
         }
 
         [Fact]
+        public void SendAllStart_SelectsEveryOrderOfTheLoadedList()
+        {
+            using (var form = Open())
+            {
+                // As under Mono, the start command comes once the window is shown and its list has loaded.
+                var grid = Field<System.Windows.Forms.DataGridView>(form, "dgDocumentView");
+                Until(() => grid.Rows.Count == 3 && !Field<bool>(form, "updating"));
+                StartCommand(form, VismaStarts(2, "1001"));
+                Until(() => grid.SelectedRows.Count == 3, 30);
+
+                Assert.Equal(3, grid.SelectedRows.Count);
+                Assert.True(Field<System.Windows.Forms.ToolStripButton>(form, "shipSendToolStripItem").Enabled);
+                Assert.Equal(UISettings.UIModes.Normal, UISettings.UIMode);
+            }
+        }
+
+        [Fact]
         public void SendStart_BooksTheOrderAndEndsTheProgram()
         {
             using (var form = Open())

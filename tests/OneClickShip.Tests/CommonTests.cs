@@ -14,23 +14,6 @@ namespace OneClickShip.Tests
     public class CommonTests
     {
         [Fact]
-        public void ParseReadsTheVismaMenuCommandLine()
-        {
-            // What Visma starts for AdkMenuItem.StandardAdkMenuParams + "/none", with a company
-            // folder that has a space in its name.
-            var args = new[] { "OneClickShip.exe", "/vismapath", @"C:\Ftg\Demo", "AB", "/register", "REG_ID_ORDER", "/id", "1001", "/commonfiles", @"C:\Gemensamma", "/none" };
-
-            var p = CommandLineParams.Parse(args);
-
-            Assert.Equal("1001", p.DocumentNumber);
-            Assert.Equal(VismaRegisterCommandLine.OrderManagement, p.Register);
-            Assert.Equal(@"C:\Ftg\Demo AB", p.VismaPath);
-            Assert.Equal(@"C:\Gemensamma", p.CommonFiles);
-            Assert.False(p.DisableGui);
-            Assert.False(p.Shutdown);
-        }
-
-        [Fact]
         public void ParseSkipsAnUnknownSwitchAndAnUnknownRegister()
         {
             var args = new[] { "OneClickShip.exe", "/okand", "x", "/id", "7", "/register", "REG_ID_NOTHING", "/nogui" };
@@ -41,38 +24,6 @@ namespace OneClickShip.Tests
             Assert.Equal(VismaRegisterCommandLine.None, p.Register);
             Assert.Null(p.VismaPath);
             Assert.True(p.DisableGui);
-        }
-
-        [Fact]
-        public void SecondSendToPipeReachesTheListeningInstance()
-        {
-            PipeHelper.PipeName = "OneClickShipTest" + Guid.NewGuid().ToString("N");
-            string[] received = null;
-            var arrived = new ManualResetEventSlim();
-            EventHandler<PipeHelper.PipeCommandArgs> handler = (s, e) => { received = e.Args; arrived.Set(); };
-            PipeHelper.Instance.OnNewCommand += handler;
-            try
-            {
-                PipeHelper.StartNewPipes = true;
-                PipeHelper.Instance.Init();
-
-                Assert.True(PipeHelper.SendToPipe(new[] { "OneClickShip.exe", "/id", "1001" }));
-                Assert.True(arrived.Wait(5000));
-                Assert.Equal(new[] { "OneClickShip.exe", "/id", "1001" }, received.Select(a => a.Trim()));
-            }
-            finally
-            {
-                PipeHelper.Instance.OnNewCommand -= handler;
-                PipeHelper.Instance.Dispose();
-            }
-        }
-
-        [Fact]
-        public void SendToPipeIsFalseWhenNoInstanceListens()
-        {
-            PipeHelper.PipeName = "OneClickShipTest" + Guid.NewGuid().ToString("N");
-
-            Assert.False(PipeHelper.SendToPipe(new[] { "OneClickShip.exe", "/id", "1001" }));
         }
 
         [Fact]

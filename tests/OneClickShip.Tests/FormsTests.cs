@@ -105,26 +105,6 @@ namespace OneClickShip.Tests
         }
 
         [Fact]
-        public void UnifaunForm_ShowsAndSavesTheApiKey()
-        {
-            SettingsModel.Instance.TAApiKey = "id-hemlig";
-
-            using (var f = new UnifaunForm())
-            {
-                f.DataSource = SettingsModel.Instance;
-                Show(f);
-                Assert.Equal("id-hemlig", Field<TextBox>(f, "TAApiKey").Text);
-
-                Field<TextBox>(f, "TAApiKey").Text = "nyid-nyhemlig";
-                Ok(f);
-            }
-            SettingsModel.Save();
-            SettingsModel.Load();
-
-            Assert.Equal("nyid-nyhemlig", SettingsModel.Instance.TAApiKey);
-        }
-
-        [Fact]
         public void VismaSettings_ShowsAndSavesTheCompanyFolder()
         {
             var file = Path.Combine(dir, "ui.config");

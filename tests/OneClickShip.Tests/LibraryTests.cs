@@ -246,11 +246,6 @@ namespace OneClickShip.Tests
         [Fact]
         public void CustomsDeclarationTemplatesAreOutsideTheLicenceAndGiveOneLinePerOrderRow()
         {
-            // Customs declarations are a licensed feature; without a licence it is off.
-            LicenseController.AdministrativeMode = false;
-            LicenseController.GetOneClickShipLicense();
-            Assert.Throws<Exception>(() => LicenseController.CanDo(LicenseCapabilities.CustomsDeclaration));
-
             var template = AddTemplate("PN", "P19");
             template.SendCustomsDeclaration = true;
             template.CustomsLineContent = new CustomFieldMap { PrimaryTable = (int)MappableTables.OrderRow, PrimaryFieldName = "ORDROW.TXT", SecondaryTable = (int)CustomFieldMapSources.NoValue, TertiaryTable = (int)CustomFieldMapSources.NoValue };

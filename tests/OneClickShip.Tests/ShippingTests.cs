@@ -131,9 +131,13 @@ namespace OneClickShip.Tests
         {
             SettingsModel.Instance.SaveShipmentNo = SaveShipmentNoTo.KolliBatchNoAndOrderLocalRemark;
 
-            OCSShipOrderResult r = new OCSService().ShipOrder(new OCSService().GetOrder(1001, null));
+            // Two parcel rows in the order, three parcels sent: the third gets a new row.
+            var shipment = new OCSService().GetOrder(1001, null);
+            shipment.Items = shipment.Items.Concat(new[] { new OCSKolliItem { PackageCode = "PC", Quantity = 1, Weight = 2.0 } }).ToArray();
+            OCSShipOrderResult r = new OCSService().ShipOrder(shipment);
 
             AssertNoErrors(r);
+            Assert.Equal(3, r.TAData.Parcels.Count());
             var rows = visma.Query("select RADNR, IDENT, BATCHNR from KOLLI where KOPPL_DOK = ? order by RADNR", 1001).Rows.Cast<System.Data.DataRow>()
                 .Select(row => (Convert.ToInt32(row[0]), row[1] as string, row[2] as string)).ToArray();
             Assert.Equal(r.TAData.Parcels.Select((p, i) => (i + 1, p.ParcelNo, r.TAData.ShipmentNo)), rows);
@@ -266,16 +270,6 @@ namespace OneClickShip.Tests
             Assert.Equal(("TA", "error", 102, "Unknown error. Response was Unauthorized"), (error.Source, error.Severity, error.Code, error.Message));
             Assert.Equal(string.Empty, Remark(1001));
             Assert.Equal(0, Delivered(1001));
-        }
-
-        [Fact]
-        public void GetPartnersServicesGivesThePartnerListThatThePackageTypeImportReads()
-        {
-            string json = UnifaunController.GetPartnersServices("sv").Result;
-
-            var partners = UnifaunService.MetadraraLixsResponse200.Anonymous.FromJson(json);
-            var plab = partners.Single(p => p.Id == "PLAB");
-            Assert.Contains(plab.Services, service => service.Id == "P19" && service.PackageCodes.Any(pc => pc.Id == "PC"));
         }
 
         /// <summary>

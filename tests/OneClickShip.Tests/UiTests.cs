@@ -197,6 +197,33 @@ namespace OneClickShip.Tests
         }
 
         [Fact]
+        public void FilteringTheListAfterALowerRowWasSelectedLetsTheFilteredRowBeSelectedAndOpened()
+        {
+            StartAsProgram(visma.CompanyPath, s => s.AddDispatcher(new Dispatcher { Code = "DHL", ServiceCode = "ASPO" }));
+            var grid = Field<DataGridView>("dgDocumentView");
+            WaitFor(() => grid.Rows.Count == 3 && !(bool)typeof(MainForm).GetField("updating", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), "the order list");
+
+            // The third order is selected, then "Nord" is typed into the filter, a key at a time.
+            int column = grid.CurrentCell.ColumnIndex;
+            grid.CurrentCell = grid[column, 2];
+            var filter = Field<TextBox>("watermarkTextbox1");
+            foreach (char c in "Nord")
+            {
+                filter.Text += c;
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { new KeyEventArgs((Keys)char.ToUpper(c)) });
+            }
+            Application.DoEvents();
+            Assert.DoesNotContain(dialogs, d => d.StartsWith("Ett fel"));
+            Assert.Equal(new long[] { 1002 }, Field<BindingSource>("bsDocuments").Cast<GetDocumentListResponseItem>().Select(d => d.DocumentNo));
+
+            // Its one row is clicked and opened.
+            grid.CurrentCell = grid[column, 0];
+            Click(Field<ToolStripButton>("shipSelectedToolStripItem"));
+            WaitFor(() => Field<TabControl>("Tabs").SelectedIndex == 1 && Field<BindingSource>("kolliItemsBS").DataSource is IEnumerable<GuiKolliRow>, "the order's shipment");
+            Assert.Equal(1002L, ((OCSShipment)Field<BindingSource>("shipmentBS").Current).OrderNo);
+        }
+
+        [Fact]
         public void WithNoCompanyConfiguredTheWindowStartsAndSaysNoCompanyIsConnected()
         {
             StartAsProgram(null, s => { });

@@ -16,11 +16,12 @@ namespace OneClickShip
         {
             InitializeComponent();
             SettingsControl = settingsControl;
+            // Sized from the control before it is docked: docked, it takes the form's current size.
+            this.ClientSize = new System.Drawing.Size(Math.Max(settingsControl.Width, 400), settingsControl.Height + 40);
             settingsControl.Dock = DockStyle.Fill;
             this.Controls.Add(settingsControl);
             settingsControl.BringToFront();
             this.Text = settingsControl.Tag as string ?? string.Empty;
-            this.ClientSize = new System.Drawing.Size(Math.Max(settingsControl.Width, 400), settingsControl.Height + 40);
         }
 
         public UserControl SettingsControl { get; private set; }
