@@ -290,7 +290,13 @@ namespace OneClickShip
         }
 
         private void SysteminformationToolStripMenuItem_Click(object sender, EventArgs e) {
-
+            MessageBox.Show(string.Join(Environment.NewLine,
+                string.Format("{0} {1}", AssemblyInfo.Title, AssemblyInfo.Version),
+                "Operativsystem: " + Environment.OSVersion,
+                ".NET: " + Environment.Version,
+                "Företag: " + UISettings.Instance.CompanyPath,
+                "Gemensamma filer: " + UISettings.Instance.CommonFiles,
+                "Data: " + SettingsModel.DataPath), "Systeminformation");
         }
 
         private void VisaStartväxlarToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -298,7 +304,7 @@ namespace OneClickShip
         }
 
         private void OmToolStripMenuItem_Click(object sender, EventArgs e) {
-
+            MessageBox.Show(string.Format("{0} {1}", AssemblyInfo.Title, AssemblyInfo.Version), "Om");
         }
 
 
