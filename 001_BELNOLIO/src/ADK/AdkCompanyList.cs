@@ -75,7 +75,7 @@ namespace BELNOLIO.Adk
 
             // The path comparison ignores case. LastCompany is null if the last used company is
             // not in this folder.
-            LastCompany = templist.Where(w => w.FullPath.ToLower() == reginfo.LastCompany.ToLower()).FirstOrDefault();
+            LastCompany = templist.Where(w => w.FullPath.ToLower() == reginfo.LastCompany?.ToLower()).FirstOrDefault();
         }
     }
 
