@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using AdkNet4Wrapper;
 using BELNOLIO.Helpers;
@@ -215,7 +216,7 @@ public class AdkUtils : IDisposable
 
     /// <summary>
     /// Without includePW, every "Password=" key is renamed to "Tokenstring=". The value after it is
-    /// left in the string.
+    /// removed from the string.
     /// </summary>
     public static string GetCurrentCompanyConnectionString(bool includePW = false)
     {
@@ -223,7 +224,7 @@ public class AdkUtils : IDisposable
         {
             return ODBConnectionString;
         }
-        return ODBConnectionString.Replace("Password=", "Tokenstring=");
+        return Regex.Replace(ODBConnectionString, @"Password=(\{[^}]*\}|[^;]*)", "Tokenstring=");
     }
 
     /// <summary>
