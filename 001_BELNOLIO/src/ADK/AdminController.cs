@@ -141,11 +141,12 @@ namespace BELNOLIO.Adk
                 {
                     return;
                 }
-                // The field is set before connecting, so if connecting fails, ConnectedToAdk stays
-                // true and later calls return early.
-                db = new AdkUtils(null);
+                // The field is set only after connecting succeeds, so a failed attempt leaves
+                // ConnectedToAdk false and later calls try again.
+                AdkUtils adkDb = new AdkUtils(null);
 
-                ConnectToAdk(db);
+                ConnectToAdk(adkDb);
+                db = adkDb;
             }
             catch (Exception ex)
             {
