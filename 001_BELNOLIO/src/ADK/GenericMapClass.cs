@@ -38,9 +38,8 @@ namespace BELNOLIO.Adk
         public GenericMapClass(AdkTables table, int field)
         {
             this.Table = table;
-            // The number is parsed as AdkFields and then cast to MappableFieldsOrder, so the same
-            // integer carries over between the two enums.
-            this.Field = (MappableFieldsOrder)Enum.Parse(typeof(AdkFields), field.ToString());
+            // The number is parsed directly as MappableFieldsOrder, so the same integer is kept.
+            this.Field = (MappableFieldsOrder)Enum.Parse(typeof(MappableFieldsOrder), field.ToString());
         }
 
         /// <summary>
