@@ -187,12 +187,12 @@ namespace BELNOLIO.Adk.Models
         }
 
         /// <summary>
-        /// Deletes rows from max down to 1, so deleting one row does not shift the indexes still to
+        /// Deletes rows from max - 1 down to 0, so deleting one row does not shift the indexes still to
         /// be deleted; any ADK error is passed to HandleError.
         /// </summary>
         public void RemoveAllRows(int max)
         {
-            for (int i = max; i > 0; i--)
+            for (int i = max - 1; i >= 0; i--)
                 AdkHelper.HandleError(AdkNet4Wrapper.Api.AdkDeleteRow(adkstruct, i));
         }
 
