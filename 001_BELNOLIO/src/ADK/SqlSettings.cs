@@ -76,7 +76,11 @@ namespace BELNOLIO.Adk
             set { username = value; }
         }
 
-        public string Password { get; set; }
+        public string Password
+        {
+            get { return passwordplain; }
+            set { passwordplain = value; }
+        }
 
         public int ConnectionTimeout
         {
