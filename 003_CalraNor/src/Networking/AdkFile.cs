@@ -43,7 +43,7 @@ namespace CalraNor.Networking
 
                         if (tmp2.Length >= 2)
                         {
-                            Port = Convert.ToInt16(tmp2[1]);
+                            Port = Convert.ToInt32(tmp2[1]);
                         }
                     }
                     else
@@ -160,8 +160,9 @@ namespace CalraNor.Networking
         {
             try
             {
-                udp.Close();
+                var client = udp;
                 udp = null;
+                client.Close();
             }
             catch (Exception ex)
             {
@@ -173,21 +174,26 @@ namespace CalraNor.Networking
         {
             try
             {
-                if (udp == null)
+                var client = udp;
+                if (client == null)
                     return;
 
                 System.Net.IPEndPoint e = new System.Net.IPEndPoint(System.Net.IPAddress.Any, Port);
-                var receivedByteArray = udp.EndReceive(arg, ref e);
+                var receivedByteArray = client.EndReceive(arg, ref e);
                 var message = Encoding.UTF8.GetString(receivedByteArray);
 
                 Console.WriteLine("Incomming data: " + message);
 
-                if (message.StartsWith(AppId) && message.EndsWith("Looking for servers"))
+                if (AppId != null && message.StartsWith(AppId) && message.EndsWith("Looking for servers"))
                 {
                     SendServerInfo();
                 }
 
-                udp.BeginReceive(new AsyncCallback(ReceiveUdpMessage), null);
+                client.BeginReceive(new AsyncCallback(ReceiveUdpMessage), null);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
             }
             catch (Exception ex)
             {
@@ -260,10 +266,12 @@ namespace CalraNor.Networking
             try
             {
                 servers.Clear();
+                canceled = false;
                 System.Net.IPEndPoint e = new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, Port);
                 var mess = String.Format("{0} {1}", AppId, "Looking for servers");
                 byte[] sendbuf = Encoding.UTF8.GetBytes(mess);
-                udp.Send(sendbuf, sendbuf.Length, e);
+                using (var client = new System.Net.Sockets.UdpClient())
+                    client.Send(sendbuf, sendbuf.Length, e);
                 udp.Close();
 
                 try
@@ -319,12 +327,23 @@ namespace CalraNor.Networking
 
                 System.Net.IPEndPoint e = new System.Net.IPEndPoint(System.Net.IPAddress.Any, Port);
                 var receivedByteArray = udp.EndReceive(arg, ref e);
-                var serverInfo = new ServerInfo(Encoding.UTF8.GetString(receivedByteArray));
+                ServerInfo serverInfo;
+                try
+                {
+                    serverInfo = new ServerInfo(Encoding.UTF8.GetString(receivedByteArray));
+                }
+                catch (Exception)
+                {
+                    serverInfo = null;
+                }
 
-                servers.Add(serverInfo);
+                if (serverInfo != null)
+                {
+                    servers.Add(serverInfo);
 
-                if (OnServerResponded != null)
-                    OnServerResponded(this, serverInfo);
+                    if (OnServerResponded != null)
+                        OnServerResponded(this, serverInfo);
+                }
 
                 if (!canceled && udp != null)
                     udp.BeginReceive(new AsyncCallback(ReceiveUdpMessage), null);
