@@ -28,16 +28,17 @@ namespace OneClickShip.Controllers
 
         #region public method
         /// <summary>
-        /// Does nothing if already connected. db is assigned before the connect call, so
-        /// ConnectedToAdk reads true from that point on, even while the connect is still running.
+        /// Does nothing if already connected. db is assigned only after the connect call returns, so
+        /// ConnectedToAdk reads false while the connect is still running or if it fails.
         /// </summary>
         public void ConnectToAdk()
         {
             try
             {
                 if (ConnectedToAdk) return;
-                db = new AdkUtils(null);
-                ConnectToAdk(db);
+                AdkUtils adk = new AdkUtils(null);
+                ConnectToAdk(adk);
+                db = adk;
             }
             catch (Exception ex)
             {
