@@ -679,14 +679,14 @@ namespace OneClickShip
             // "\par" and the other backslash codes are RTF control words. The text is placed in an
             // RTF document, not shown as plain text.
             var err = CreateError("Ett oväntat fel uppstod någonstans på vägen. \\par Välj avbryt för att ta bort e.v. sändning och försök igen, eller gör en manuell korrigering av felet nedan. ", ex.Message, "Okänd", "error");
-            richTextBox1.Rtf = err;
+            richTextBox1.Rtf = @"{\rtf1\ansi " + err + "}";
         }
 
 
         private string CreateError(string errCode, string message, string source, string severity)
         {
             // Returns an RTF fragment without enclosing braces. It is valid only inside a document
-            // that already has its header, such as the one set directly on richTextBox1.Rtf above.
+            // that already has its header, such as the one SetErrorFromException wraps it in.
             return  errCode
                 + " \\par \\par "
                 + @"\b "
@@ -770,8 +770,11 @@ namespace OneClickShip
 
                 // In finally, so the order status is recorded and the grid refreshed even if the
                 // UI update above throws.
-                Send_OnShipmentSent(sender, e);
-                UpdateStatusOnOrderlist();
+                this.Invoke(new System.Action(() =>
+                {
+                    Send_OnShipmentSent(sender, e);
+                    UpdateStatusOnOrderlist();
+                }));
 
             }
 
@@ -895,8 +898,11 @@ namespace OneClickShip
                 RemoveHandlers(sender);
                 // The status and grid update come after the UI work and run even if it failed.
                 // Handlers are removed before this, so no further events for this send arrive.
-                Send_OnShipmentFailed(sender, e);
-                UpdateStatusOnOrderlist();
+                this.Invoke(new System.Action(() =>
+                {
+                    Send_OnShipmentFailed(sender, e);
+                    UpdateStatusOnOrderlist();
+                }));
             }
 
         }
