@@ -132,6 +132,7 @@ namespace OneClickShip
                         TrayIcon.BalloonTipTitle = $"Uppdatering tillgänglig";
                         TrayIcon.BalloonTipText = $"Det finns en ny version, {UpdateController.Instance.FoundVersion}, tillgänglig.\n\nKlicka här för att hämta den.";
                         TrayIcon.BalloonTipIcon = ToolTipIcon.Info;
+                        TrayIcon.BalloonTipClicked -= AppUpdateBalloonClicked;
                         TrayIcon.BalloonTipClicked += AppUpdateBalloonClicked;
                         TrayIcon.Visible = true;
                         TrayIcon.Icon = this.Icon;
