@@ -11,7 +11,7 @@ namespace GalnoFen.Generics
     /// </summary>
     public class PropertyComparer<T> : IComparer<T>
     {
-        private readonly IComparer comparer;
+        private IComparer comparer;
         private PropertyDescriptor propertyDescriptor;
         private int reverse;
 
@@ -45,6 +45,11 @@ namespace GalnoFen.Generics
 
         private void SetPropertyDescriptor(PropertyDescriptor descriptor)
         {
+            if (propertyDescriptor.PropertyType != descriptor.PropertyType)
+            {
+                var comparerForPropertyType = typeof(Comparer<>).MakeGenericType(descriptor.PropertyType);
+                comparer = (IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
+            }
             propertyDescriptor = descriptor;
         }
 
