@@ -267,7 +267,7 @@ namespace OneClickShipLib.Controllers
             {
                 decimal? retval = null;
                 var cell = sheet.Cells[row, col];
-                if (cell != null)
+                if (cell != null && !string.IsNullOrEmpty(cell.Text))
                 {
                     // Parses the displayed text first. When that fails, dots are turned into
                     // commas so that a decimal comma culture can read the value.
@@ -279,12 +279,12 @@ namespace OneClickShipLib.Controllers
                     {
                         try
                         {
-                            retval = Convert.ToDecimal(cell.ToString().Replace(".", ","));
+                            retval = Convert.ToDecimal(cell.Text.Replace(".", ","));
                         }
                         catch (Exception ex)
                         {
                             throw new Exception(string.Format("Det går inte att omvandla \"{0}\" till ett decimaltal: {1}",
-                                cell.ToString(), ex.Message));
+                                cell.Text, ex.Message));
                         }
                     }
                 }
