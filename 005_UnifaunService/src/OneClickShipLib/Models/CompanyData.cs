@@ -55,10 +55,10 @@ namespace OneClickShipLib.Models
     public string DeliveryAddress1 { get; set; }
 
     /// <summary>
-    /// The ConnectedField column and the MappableField column differ here, so reading and mapping
-    /// use different Prm columns.
+    /// The ConnectedField column and the MappableField column are the same here, so reading and
+    /// mapping use the same Prm column.
     /// </summary>
-    [ConnectedField(typeof(Prm), "Delivery_address")]
+    [ConnectedField(typeof(Prm), "Delivery_address2")]
     [MappableField("COMP.LEVADR2", typeof(Prm), "Delivery_address2")]
     public string DeliveryAddress2 { get; set; }
 
