@@ -210,6 +210,8 @@ namespace OneClickShip.Tests
             var template = AddTemplate("PN", "P19");
             template.GoodsDescription = new CustomFieldMap { PrimaryTable = (int)CustomFieldMapSources.FixedValue, PrimaryFieldName = "Byggvaror" };
             template.ReceiverContact = new CustomFieldMap { PrimaryTable = (int)MappableTables.Order, PrimaryFieldName = "ORD.YOUR_REF_SIGN", SecondaryTable = (int)CustomFieldMapSources.NoValue, TertiaryTable = (int)CustomFieldMapSources.NoValue };
+            // "Standard" on a map with no default-dispatcher map behind it leaves the field alone.
+            template.Agent_QuickId = new CustomFieldMap { PrimaryTable = (int)CustomFieldMapSources.DefaultValue };
             SettingsModel.Instance.CreateKolliMode = CreateKolliItemsModes.FromKolliTable;
 
             OCSShipment s = new OCSService().GetOrder(1001, null);
@@ -225,6 +227,7 @@ namespace OneClickShip.Tests
             // One item per parcel row of the order.
             Assert.Equal(new[] { ("PC", 1, 6.25), ("PC", 1, 7.0) }, s.Items.Select(k => (k.PackageCode, k.Quantity.Value, k.Weight.Value)).ToArray());
             Assert.Empty(s.CustomsDeclaration.Lines);
+            Assert.Null(s.Agent.QuickId);
         }
 
         [Fact]

@@ -521,7 +521,7 @@ namespace OneClickShipLib.Models
                 if (cmap.PrimaryTable == -1)
                 {
                     cmap = parent;
-                    if (cmap.PrimaryTable == -1)
+                    if (cmap == null || cmap.PrimaryTable == -1)
                     {
                         value = null;
                         return;
@@ -587,7 +587,7 @@ namespace OneClickShipLib.Models
                 }
                 else if (controlProperty.PropertyType == typeof(double))
                 {
-                    if (value != null)
+                    if (value != null && !string.IsNullOrEmpty(value.ToString()))
                     {
                         controlProperty.SetValue(sender, Convert.ToDouble(value));
                     }
@@ -597,7 +597,10 @@ namespace OneClickShipLib.Models
                     // Other types go through Convert.ChangeType on the underlying type of a
                     // Nullable. A null value with a non-nullable value type, or a value that
                     // cannot be converted, throws here.
-                    controlProperty.SetValue(sender, Convert.ChangeType(value, Nullable.GetUnderlyingType(controlProperty.PropertyType) ?? controlProperty.PropertyType), null);
+                    if ((value == null || string.IsNullOrEmpty(value.ToString())) && Nullable.GetUnderlyingType(controlProperty.PropertyType) != null)
+                        controlProperty.SetValue(sender, null, null);
+                    else
+                        controlProperty.SetValue(sender, Convert.ChangeType(value, Nullable.GetUnderlyingType(controlProperty.PropertyType) ?? controlProperty.PropertyType), null);
                 }
 
             }
