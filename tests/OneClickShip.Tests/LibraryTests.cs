@@ -202,6 +202,22 @@ namespace OneClickShip.Tests
             SettingsModel.Instance.UseLabelShipmentNoInVA = false;
             list = new OCSService().GetDocumentList();
             Assert.Equal("Kunden hämtar ej", list.Items.Single(i => i.DocumentNo == 1002).ShipmentNo);
+
+            // A query of its own that also selects the delivered order 1004 lists it without the
+            // details that only open orders are read with.
+            var libSettings = (System.Configuration.SettingsBase)typeof(OCSService).Assembly.GetType("OneClickShipLib.Properties.Settings").GetProperty("Default").GetValue(null);
+            object query = libSettings["DOCUMENTLIST_ORDER_QUERY"];
+            libSettings["DOCUMENTLIST_ORDER_QUERY"] = "select OOF.DOKNR, OOF.DOKTYP, OOF.LOKALANM from OOF where doktyp='O'";
+            try
+            {
+                list = new OCSService().GetDocumentList();
+            }
+            finally
+            {
+                libSettings["DOCUMENTLIST_ORDER_QUERY"] = query;
+            }
+            Assert.Equal(new long[] { 1001, 1002, 1003, 1004 }, list.Items.Select(i => i.DocumentNo).OrderBy(n => n).ToArray());
+            Assert.Null(list.Items.Single(i => i.DocumentNo == 1004).CustomerName);
         }
 
         [Fact]

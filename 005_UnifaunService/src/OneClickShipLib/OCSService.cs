@@ -84,11 +84,12 @@ namespace OneClickShipLib
 
             var docsRespList = new List<GetDocumentListResponseItem>();
 
-            // Every document from the first query needs a matching detail row, or the indexer
-            // throws KeyNotFoundException. The key format must match ORDERMINER.Key.
+            // A document from the first query without a matching detail row is listed with empty
+            // detail fields. The key format must match ORDERMINER.Key.
             foreach (var docSel in documentSelection)
             {
-                var odbc = ordersLookup[$"{docSel.DocNo}_{docSel.DocType}"];
+                ORDERMINER odbc;
+                ordersLookup.TryGetValue($"{docSel.DocNo}_{docSel.DocType}", out odbc);
                 // With UseLabelShipmentNoInVA, only the last remark line containing "Sändningsnr:
                 // " is used. Otherwise the whole trimmed remark is used. If no line matches,
                 // lastLine and ShipmentNo are null.
@@ -102,12 +103,12 @@ namespace OneClickShipLib
                 {
                     DocumentNo = docSel.DocNo,
                     DocType = docSel.DocType,
-                    CustomerName = odbc.Customer_name,
-                    CustomerNo = odbc.Customer_number,
-                    Dispatcher = odbc.Dispatcher,
-                    TermsOfDelivery = odbc.TermsOfDelivery,
-                    WayOfDelivery = odbc.WayOfDelivery,
-                    ZipCode = odbc.Zipcode,
+                    CustomerName = odbc?.Customer_name,
+                    CustomerNo = odbc?.Customer_number,
+                    Dispatcher = odbc?.Dispatcher,
+                    TermsOfDelivery = odbc?.TermsOfDelivery,
+                    WayOfDelivery = odbc?.WayOfDelivery,
+                    ZipCode = odbc?.Zipcode,
                     ShipmentNo = lastLine?.Replace("Sändningsnr: ", string.Empty).Replace(".", string.Empty)
                 });
             }
