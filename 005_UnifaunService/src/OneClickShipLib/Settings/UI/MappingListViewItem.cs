@@ -58,10 +58,17 @@ namespace OneClickShipLib.Settings.UI
 
         public void Update()
         {
+            string taFieldName = TAFieldName;
+            string vismaTableName = VismaTableName;
+            string vismaFieldName = VismaFieldName;
+            string groupId = GroupId;
             SubItems.Clear();
-            SubItems.Add(TAFieldName);
-            SubItems.Add(VismaTableName);
-            SubItems.Add(VismaFieldName);
+            SubItems[0].Text = taFieldName;
+            SubItems.Add(vismaTableName);
+            SubItems.Add(TableDic.GetName(vismaFieldName));
+            SubItems.Add(groupId);
+            SubItems.Add("");
+            SubItems.Add("");
         }
     }
 }
