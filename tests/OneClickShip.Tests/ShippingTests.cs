@@ -145,6 +145,47 @@ namespace OneClickShip.Tests
         }
 
         [Fact]
+        public void AParcelRowOfTwoTakesTwoParcelsSoTheNextRowGetsTheThirdParcelsNumber()
+        {
+            SettingsModel.Instance.SaveShipmentNo = SaveShipmentNoTo.KolliBatchNoAndOrderLocalRemark;
+            using (new VismaController(true))
+            using (var row = new BELNOLIO.Adk.Models.PackageModel())
+            {
+                Assert.True(row.AdkNavFindKolli(1001, 1));
+                row.Quantity = 2;
+                row.UpdateRecord();
+            }
+
+            OCSShipOrderResult r = new OCSService().ShipOrder(new OCSService().GetOrder(1001, null));
+
+            AssertNoErrors(r);
+            var parcels = r.TAData.Parcels.ToArray();
+            Assert.Equal(3, parcels.Length);
+            var rows = visma.Query("select RADNR, IDENT, BATCHNR from KOLLI where KOPPL_DOK = ? order by RADNR", 1001).Rows.Cast<System.Data.DataRow>()
+                .Select(row => (Convert.ToInt32(row[0]), row[2] as string)).ToArray();
+            Assert.Equal(new[] { (1, r.TAData.ShipmentNo), (2, r.TAData.ShipmentNo) }, rows);
+            Assert.Equal(parcels[2].ParcelNo, visma.Query("select IDENT from KOLLI where KOPPL_DOK = ? and RADNR = 2", 1001).Rows[0][0]);
+        }
+
+        [Fact]
+        public void ShippingAgainReplacesTheNumberLineAndKeepsTheOtherLinesOfTheRemark()
+        {
+            using (new VismaController(true))
+            using (var order = new Order())
+            {
+                order.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.ADKSO_8;
+                Assert.True(order.AdkNavFind("1001", true, true));
+                order.Local_remark = string.Join(Environment.NewLine, "Ring före", "Sändningsnr: 123", "Port 4");
+                order.UpdateRecord();
+            }
+
+            OCSShipOrderResult r = new OCSService().ShipOrder(new OCSService().GetOrder(1001, null));
+
+            AssertNoErrors(r);
+            Assert.Equal(string.Join(Environment.NewLine, "Ring före", "Port 4", "Sändningsnr: " + r.TAData.ShipmentNo), Remark(1001));
+        }
+
+        [Fact]
         public void StoredShipmentIsKeptAtTheStandInAndMarksTheOrderAndDeletingItRemovesIt()
         {
             SettingsModel.Instance.ShipmentType = ShipmentTypes.StoredShipment;
@@ -226,6 +267,10 @@ namespace OneClickShip.Tests
             OCSShipOrderResult booked = new OCSService().ShipOrder(new OCSService().GetOrder(1001, null));
             AssertNoErrors(booked);
             Assert.Equal(HttpStatusCode.OK, unifaun.Status($"shipments/{booked.TAData.Id}/pdfs"));
+
+            // A delete the service refuses leaves the order its number.
+            Assert.Contains("not found", (string)OCSService.DeleteShipment("no-such-id", booked.TAData.ShipmentNo, 1001));
+            Assert.Equal(("Sändningsnr: " + booked.TAData.ShipmentNo, 1L), (Remark(1001), Delivered(1001)));
 
             object answer = OCSService.DeleteShipment(booked.TAData.Id, booked.TAData.ShipmentNo, 1001);
 

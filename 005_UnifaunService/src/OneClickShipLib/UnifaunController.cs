@@ -63,11 +63,9 @@ namespace OneClickShipLib
 
 			var uriForDeletion = new Uri(UnifaunHelper.GetMethodUri(unifaunMethod).ToString() + "/" + shipmentId);
 			using (HttpClient cli = UnifaunHelper.GetDefaultClient()) {
-				// The shipment number is removed from the accounting system before the delete
-				// request is sent and regardless of its result, so a failed delete still leaves
-				// the order without its number. Passing null for result means errors there are
-				// only logged.
-				RemoveShipmentNoInVisma(null,shipmentNo, orderNo);
+				// The shipment number is removed from the accounting system only after the delete
+				// request has succeeded, so a failed delete keeps the order's number. Passing null
+				// for result means errors there are only logged.
 				var res = await cli.DeleteAsync(uriForDeletion);
 				
 				// NoContent is ok = element deleted
@@ -78,7 +76,9 @@ namespace OneClickShipLib
 						return statusMessage;
 					} catch {
 					}
-				} 
+				} else {
+					RemoveShipmentNoInVisma(null,shipmentNo, orderNo);
+				}
 
 				return string.Empty;
 			}
@@ -520,21 +520,22 @@ namespace OneClickShipLib
 					}
 
 					if (SettingSaveShipmentNoInKolli) {
+						int row = 0;
 						for (int i = 0; i < parcelCount; i++) {
 							using (var packModel = new BELNOLIO.Adk.Models.PackageModel()) {
-								// Parcel rows are numbered from 1 while parcels is indexed from 0,
-								// so parcel i is matched to row i + 1. When that row is missing, a
-								// new one with Quantity 1 is added for the parcel instead.
-								if (packModel.AdkNavFindKolli(orderNo, i + 1)) {
+								// Parcel rows are numbered from 1 and walked with their own
+								// counter, so each parcel is matched to the next row. When that row
+								// is missing, a new one with Quantity 1 is added for the parcel instead.
+								if (packModel.AdkNavFindKolli(orderNo, ++row)) {
 									if (packModel.Quantity == 1) {
 										packModel.Ident = parcels[i].ParcelNo ?? string.Empty;
 									} else {
 										// Skips past a multi-quantity parcel row: i jumps by its
-										// Quantity and the loop adds one more, so a row with
-										// Quantity 3 at i = 0 moves the next lookup to i = 4, row
-										// 5. Ident is written only on single-quantity rows;
+										// Quantity less one and the loop adds one more, so a row with
+										// Quantity 3 at i = 0 moves the next lookup to i = 3, row
+										// 2. Ident is written only on single-quantity rows;
 										// multi-quantity rows get only the batch number.
-										i += Convert.ToInt32(packModel.Quantity);
+										i += Convert.ToInt32(packModel.Quantity) - 1;
 									}
 									packModel.Batch_number = shipmentNo ?? string.Empty;
 									packModel.UpdateRecord();
@@ -703,7 +704,7 @@ namespace OneClickShipLib
 
 			List<string> newValues = new List<string>();
 			// Splits only on Environment.NewLine, so lines separated by a bare "\n" stay one item.
-			// The kept lines are joined with no separator, so "x\r\ny" becomes "xy". A null remark
+			// The kept lines are joined with Environment.NewLine. A null remark
 			// throws here.
 			string[] arrValues = System.Text.RegularExpressions.Regex.Split(value, Environment.NewLine);
 			foreach (var item in arrValues) {
@@ -711,7 +712,7 @@ namespace OneClickShipLib
 					newValues.Add(item);
 				}
 			}
-			return String.Concat(newValues);
+			return String.Join(Environment.NewLine, newValues);
 		}
 
 		private static bool SettingSaveShipmentNoInOrderLocalRemark
