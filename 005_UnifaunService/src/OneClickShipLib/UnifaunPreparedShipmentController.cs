@@ -113,7 +113,7 @@ namespace OneClickShipLib
                         CurrencyCode = unifaunShipment.CustomsDeclaration.CurrencyCode,
                         DeclarantDate = unifaunShipment.CustomsDeclaration.DeclarantDate,
                         ParcelCount = unifaunShipment.CustomsDeclaration.ParcelCount,
-                        PrintSet = unifaunShipment.CustomsDeclaration.PrintSet.Select(printSet => printSet).ToList(),
+                        PrintSet = unifaunShipment.CustomsDeclaration.PrintSet?.Select(printSet => printSet).ToList(),
                         TermCode = unifaunShipment.CustomsDeclaration.TermCode,
                         ImportExportType = unifaunShipment.CustomsDeclaration.ImportExportType,
                         Lines = CustomsDeclarationLines.ToList()
@@ -774,7 +774,7 @@ namespace OneClickShipLib
                     }
                     if (!string.IsNullOrWhiteSpace(e.TimeTo))
                     {
-                        addon.TimeFrom = e.TimeTo;
+                        addon.TimeTo = e.TimeTo;
                     }
                     if (!string.IsNullOrWhiteSpace(e.Width))
                     {
@@ -883,7 +883,7 @@ namespace OneClickShipLib
                         ParcelCount = unifaunShipment.Shipment.CustomsDeclaration.ParcelCount,
                         ImportExportType = unifaunShipment.Shipment.CustomsDeclaration.ImportExportType,
                         TermCode = unifaunShipment.Shipment.CustomsDeclaration.TermCode,
-                        PrintSet = unifaunShipment.Shipment.PrintSet.Select(printSet => printSet).ToList(),
+                        PrintSet = unifaunShipment.Shipment.CustomsDeclaration.PrintSet?.Select(printSet => printSet).ToList(),
                         Lines = CustomsDeclarationLines.ToList()
                     };
 
@@ -1401,7 +1401,7 @@ namespace OneClickShipLib
                     }
                     if (!string.IsNullOrWhiteSpace(e.TimeTo))
                     {
-                        addon.TimeFrom = e.TimeTo;
+                        addon.TimeTo = e.TimeTo;
                     }
                     if (!string.IsNullOrWhiteSpace(e.Width))
                     {
