@@ -91,9 +91,8 @@ namespace OneClickShipLib
 									return result;
 							}
 
-							// This tests Code, not Severity, against "warning"; changing either
-							// side alters which messages count as warnings.
-							if (result.TAData.Messages.Any(q => q.Code == "warning"))
+							// This test looks at Severity, like the error test above.
+							if (result.TAData.Messages.Any(q => q.Severity == "warning"))
 							{
 								result.AddError(new ErrorItem
 								{
@@ -314,11 +313,13 @@ namespace OneClickShipLib
 							// whole parse into error 2004.
 							pdfList.AddRange(pdfs);
 
-							// Copies the return parcel number onto the first outbound parcel. This
-							// relies on a normal shipment having been processed earlier in the
-							// list to fill TAData.Parcels.
-							result.TAData.Parcels.FirstOrDefault().ReturnParcelNo =
-								shipment.Parcels.FirstOrDefault().ParcelNo;
+							// Copies the return parcel number onto the first outbound parcel. It is
+							// skipped when no normal shipment has filled TAData.Parcels yet or
+							// either side has no parcels.
+							var outboundParcel = result.TAData.Parcels?.FirstOrDefault();
+							var returnParcel = shipment.Parcels?.FirstOrDefault();
+							if (outboundParcel != null && returnParcel != null)
+								outboundParcel.ReturnParcelNo = returnParcel.ParcelNo;
 						}
 					}
 
