@@ -92,9 +92,8 @@ namespace OneClickShipLib
                                         return result;
                                 }
 
-                                // This test looks at Code, not Severity, unlike the error test
-                                // above.
-                                if (result.TAData.Messages.Any(q => q.Code == "warning"))
+                                // This test looks at Severity, like the error test above.
+                                if (result.TAData.Messages.Any(q => q.Severity == "warning"))
                                 {
                                     result.AddError(new ErrorItem()
                                     {
