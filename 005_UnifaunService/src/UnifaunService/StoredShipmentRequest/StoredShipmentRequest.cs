@@ -81,7 +81,7 @@ namespace UnifaunService.StoredShipmentRequest
         private string _customLabelText6;
         private string _unitCode;
         private Service _service = new Service();
-        private System.Collections.ObjectModel.ObservableCollection<Anonymous6> _parcels;
+        private System.Collections.ObjectModel.ObservableCollection<Anonymous6> _parcels = new System.Collections.ObjectModel.ObservableCollection<Anonymous6>();
         private CustomsDeclaration _customsDeclaration;
         private System.Collections.ObjectModel.ObservableCollection<StoredShipmentOptions> _options;
 
