@@ -2,6 +2,7 @@ namespace OneClickShipSvc
 {
     using System.ServiceModel;
 
+    [ServiceContract]
     public interface IOCSService
     {
         /// <summary>
