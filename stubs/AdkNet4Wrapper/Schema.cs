@@ -1,7 +1,7 @@
 // Stand-in for Visma's AdkNet4Wrapper.dll (the .NET wrapper of the Visma Administration integration kit, ADK).
 // This file holds the stand-in's table catalogue: which ADK table number reads and writes which table of
 // the company database, and which column each ADK field index stands for. The numbers match
-// BELNOLIO.Adk.AdkTables and the field indexes the models in 001_BELNOLIO/src/ADK/Models pass to AsX/SetAsX.
+// BELNOLIO.Adk.AdkTables and the field indexes the models in src/BELNOLIO/ADK/Models pass to AsX/SetAsX.
 using System.Collections.Generic;
 
 namespace AdkNet4Wrapper

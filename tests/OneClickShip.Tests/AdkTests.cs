@@ -1,4 +1,4 @@
-// The ADK layer (001_BELNOLIO) against the stand-in Visma company: AdkUtils connects, ODBCHelper reads
+// The ADK layer (src/BELNOLIO) against the stand-in Visma company: AdkUtils connects, ODBCHelper reads
 // by SQL, the ADK models read and write through the integration-kit stand-in, and both meet in the
 // company database.
 using System;

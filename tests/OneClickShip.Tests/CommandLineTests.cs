@@ -212,7 +212,7 @@ namespace OneClickShip.Tests
         private readonly StandIn visma = new StandIn();
         private readonly string dataDir = LibraryTests.NewTempFolder();
         private readonly string printFolder = LibraryTests.NewTempFolder();
-        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "005_UnifaunService", "src", "OneClickShipLib");
+        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "src", "OneClickShipLib");
         private static readonly Type program = typeof(MainForm).Assembly.GetType("OneClickShip.Program");
 
         public CommandLineWindowTests(ShippingTests.UnifaunStandIn unifaun)

@@ -34,7 +34,7 @@ namespace OneClickShip.Tests
             {
                 for (var dir = start; !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
                 {
-                    if (Directory.Exists(Path.Combine(dir, "005_UnifaunService")))
+                    if (Directory.Exists(Path.Combine(dir, "src", "OneClickShipLib")))
                     {
                         return dir;
                     }
@@ -43,12 +43,12 @@ namespace OneClickShip.Tests
             throw new DirectoryNotFoundException("repository root");
         }
 
-        internal static string LibDataFolder => Path.Combine(RepoRoot, "005_UnifaunService", "src", "OneClickShipLib", "Data");
+        internal static string LibDataFolder => Path.Combine(RepoRoot, "src", "OneClickShipLib", "Data");
 
         [Fact]
         public void KodlistorLoadGivesTheServicesPerPartner()
         {
-            var helper = KodlistorHelper.Load(Path.Combine(RepoRoot, "005_UnifaunService", "src", "OneClickShipLib", "Unifaun", "kodlistor.xlsx"));
+            var helper = KodlistorHelper.Load(Path.Combine(RepoRoot, "src", "OneClickShipLib", "Unifaun", "kodlistor.xlsx"));
 
             Assert.Equal(new[] { "DBSCHENKER", "DHLFREIGHTSE", "PLAB" }, helper.TransportersDict.Keys.OrderBy(k => k).ToArray());
             Assert.Equal(new[] { "P15", "P17", "P19", "P52" }, helper.TransportersDict["PLAB"].Select(q => q.ServiceCode).ToArray());
@@ -147,7 +147,7 @@ namespace OneClickShip.Tests
     public class LibraryCompanyTests : IDisposable
     {
         private readonly StandIn visma = new StandIn();
-        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "005_UnifaunService", "src", "OneClickShipLib");
+        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "src", "OneClickShipLib");
 
         public LibraryCompanyTests()
         {

@@ -36,7 +36,7 @@ namespace OneClickShip.Tests
         private readonly StandIn visma = new StandIn();
         private readonly string printFolder = LibraryTests.NewTempFolder();
         private readonly string printerOut = LibraryTests.NewTempFolder();
-        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "005_UnifaunService", "src", "OneClickShipLib");
+        private readonly string libRoot = Path.Combine(LibraryTests.RepoRoot, "src", "OneClickShipLib");
 
         public ShippingTests(UnifaunStandIn unifaun)
         {

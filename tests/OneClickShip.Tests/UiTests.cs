@@ -73,7 +73,7 @@ namespace OneClickShip.Tests
             SettingsModel.DataPath = Helpers.FilesystemHelper.GetApplicationFolder(OneClickShipLib.Defs.ApplicationFolders.Config);
             UISettings.ConfigFile = OneClickShipLib.Defs.GetApplicationFile(OneClickShipLib.Defs.ApplicationFiles.UIConfig);
             UISettings.LicenseFile = OneClickShipLib.Defs.GetApplicationFile(OneClickShipLib.Defs.ApplicationFiles.License);
-            string libRoot = Path.Combine(LibraryTests.RepoRoot, "005_UnifaunService", "src", "OneClickShipLib");
+            string libRoot = Path.Combine(LibraryTests.RepoRoot, "src", "OneClickShipLib");
             KodlistorHelper.Instance = KodlistorHelper.Load(Path.Combine(libRoot, "Unifaun", "kodlistor.xlsx"));
             KodlistorHelper.LoadCurrentPackageCodes(Path.Combine(libRoot, "Data", "currentkollislag.xml"));
 
