@@ -37,7 +37,7 @@ namespace OneClickShip.Helpers
 
         internal static IEnumerable<ServicePackageCodes> LoadServicesFromFile(string file)
         {
-            var partners = UnifaunService.MetadraraLixsResponse200.Anonymous
+            var partners = UnifaunService.MetaListsResponse200.Anonymous
                 .FromJson(File.ReadAllText(file));
 
             var serv = partners.SelectMany(p => p.Services);

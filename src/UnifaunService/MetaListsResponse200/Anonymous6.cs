@@ -1,5 +1,6 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
+    using System.Linq;
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
@@ -7,37 +8,36 @@ namespace UnifaunService.MetadraraLixsResponse200
     using System.ComponentModel;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Anonymous5 : INotifyPropertyChanged
+    public class Anonymous6 : INotifyPropertyChanged
     {
-        private string _id;
-        private string _description;
+        private ObservableCollection<string> _from = new ObservableCollection<string>();
+        private ObservableCollection<string> _to = new ObservableCollection<string>();
         
-        [Newtonsoft.Json.JsonPropertyAttribute("id", Required = Newtonsoft.Json.Required.Always)]
-        [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings=true)]
-        public string Id
+        [Newtonsoft.Json.JsonPropertyAttribute("from", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public ObservableCollection<string> From
         {
-            get { return _id; }
+            get { return _from; }
 
             set 
             {
-                if (_id != value)
+                if (_from != value)
                 {
-                    _id = value;
+                    _from = value;
                     RaisePropertyChanged();
                 }
             }
         }
         
-        [Newtonsoft.Json.JsonPropertyAttribute("description", Required = Newtonsoft.Json.Required.AllowNull)]
-        public string Description
+        [Newtonsoft.Json.JsonPropertyAttribute("to", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public ObservableCollection<string> To
         {
-            get { return _description; }
+            get { return _to; }
 
             set 
             {
-                if (_description != value)
+                if (_to != value)
                 {
-                    _description = value;
+                    _to = value;
                     RaisePropertyChanged();
                 }
             }
@@ -48,9 +48,9 @@ namespace UnifaunService.MetadraraLixsResponse200
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         
-        public static Anonymous5 FromJson(string data)
+        public static Anonymous6 FromJson(string data)
         {
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Anonymous5>(data);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Anonymous6>(data);
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1,4 +1,4 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
@@ -7,16 +7,16 @@ namespace UnifaunService.MetadraraLixsResponse200
     using System.ComponentModel;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Dispatch : INotifyPropertyChanged
+    public class Receiver : INotifyPropertyChanged
     {
         public string ToJson() 
         {
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         
-        public static Dispatch FromJson(string data)
+        public static Receiver FromJson(string data)
         {
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Dispatch>(data);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Receiver>(data);
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -4,12 +4,12 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
 	using System = global :: System;
 
 	[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Anonymous9 : INotifyPropertyChanged
+    public class Anonymous7 : INotifyPropertyChanged
     {
 		private ObservableCollection<string> _from = new ObservableCollection<string>();
 
@@ -50,9 +50,9 @@ namespace UnifaunService.MetadraraLixsResponse200
 			return JsonConvert.SerializeObject(this);
 		}
 	 
-		public static Anonymous9 FromJson(string data) 
+		public static Anonymous7 FromJson(string data) 
 		{
-			return JsonConvert.DeserializeObject<Anonymous9>(data);
+			return JsonConvert.DeserializeObject<Anonymous7>(data);
 		}
 	 
 	    public event PropertyChangedEventHandler PropertyChanged; 

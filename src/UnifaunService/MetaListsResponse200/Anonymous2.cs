@@ -1,4 +1,4 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
@@ -7,16 +7,16 @@ namespace UnifaunService.MetadraraLixsResponse200
     using System.ComponentModel;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Sender : INotifyPropertyChanged
+    public class FreightPayer : INotifyPropertyChanged
     {
         public string ToJson() 
         {
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         
-        public static Sender FromJson(string data)
+        public static FreightPayer FromJson(string data)
         {
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Sender>(data);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<FreightPayer>(data);
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1,4 +1,4 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
@@ -7,12 +7,12 @@ namespace UnifaunService.MetadraraLixsResponse200
     using System.ComponentModel;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Anonymous3 : INotifyPropertyChanged
+    public class Anonymous4 : INotifyPropertyChanged
     {
         private string _id;
         private string _description;
-        private ObservableCollection<Anonymous7> _routes = new ObservableCollection<Anonymous7>();
-        private ObservableCollection<Anonymous8> _values = new ObservableCollection<Anonymous8>();
+        private ObservableCollection<Anonymous9> _routes = new ObservableCollection<Anonymous9>();
+        private ObservableCollection<Anonymous10> _values = new ObservableCollection<Anonymous10>();
         
         [Newtonsoft.Json.JsonPropertyAttribute("id", Required = Newtonsoft.Json.Required.Always)]
         [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings=true)]
@@ -47,7 +47,7 @@ namespace UnifaunService.MetadraraLixsResponse200
         }
         
         [Newtonsoft.Json.JsonPropertyAttribute("routes", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
-        public ObservableCollection<Anonymous7> Routes
+        public ObservableCollection<Anonymous9> Routes
         {
             get { return _routes; }
 
@@ -62,7 +62,7 @@ namespace UnifaunService.MetadraraLixsResponse200
         }
         
         [Newtonsoft.Json.JsonPropertyAttribute("values", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
-        public ObservableCollection<Anonymous8> Values
+        public ObservableCollection<Anonymous10> Values
         {
             get { return _values; }
 
@@ -81,9 +81,9 @@ namespace UnifaunService.MetadraraLixsResponse200
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         
-        public static Anonymous3 FromJson(string data)
+        public static Anonymous4 FromJson(string data)
         {
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Anonymous3>(data);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Anonymous4>(data);
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1,4 +1,4 @@
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
@@ -7,11 +7,10 @@ namespace UnifaunService.MetadraraLixsResponse200
     using System.ComponentModel;
     
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Anonymous : INotifyPropertyChanged
+    public class Anonymous5 : INotifyPropertyChanged
     {
         private string _id;
         private string _description;
-        private ObservableCollection<Anonymous2> _services = new ObservableCollection<Anonymous2>();
         
         [Newtonsoft.Json.JsonPropertyAttribute("id", Required = Newtonsoft.Json.Required.Always)]
         [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings=true)]
@@ -44,29 +43,14 @@ namespace UnifaunService.MetadraraLixsResponse200
             }
         }
         
-        [Newtonsoft.Json.JsonPropertyAttribute("services", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
-        public ObservableCollection<Anonymous2> Services
-        {
-            get { return _services; }
-
-            set 
-            {
-                if (_services != value)
-                {
-                    _services = value;
-                    RaisePropertyChanged();
-                }
-            }
-        }
-        
         public string ToJson() 
         {
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         
-        public static ObservableCollection<Anonymous> FromJson(string data)
+        public static Anonymous5 FromJson(string data)
         {
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<ObservableCollection<Anonymous>>(data);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Anonymous5>(data);
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -4,12 +4,12 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 
-namespace UnifaunService.MetadraraLixsResponse200
+namespace UnifaunService.MetaListsResponse200
 {
 	using System = global :: System;
 
 	[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "9.10.36.0 (Newtonsoft.Json v9.0.0.0)")]
-    public class Anonymous8 : INotifyPropertyChanged
+    public class Anonymous10 : INotifyPropertyChanged
     {
 		private string _id;
 		private string _description;
@@ -83,9 +83,9 @@ namespace UnifaunService.MetadraraLixsResponse200
 			return JsonConvert.SerializeObject(this);
 		}
 	 
-		public static Anonymous8 FromJson(string data) 
+		public static Anonymous10 FromJson(string data) 
 		{
-			return JsonConvert.DeserializeObject<Anonymous8>(data);
+			return JsonConvert.DeserializeObject<Anonymous10>(data);
 		}
 	 
 	    public event PropertyChangedEventHandler PropertyChanged; 
