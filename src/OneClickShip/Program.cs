@@ -90,7 +90,7 @@ namespace OneClickShip
                 UISettings.ConfigFile = Defs.GetApplicationFile(Defs.ApplicationFiles.UIConfig);
                 UISettings.LicenseFile = Defs.GetApplicationFile(Defs.ApplicationFiles.License);
 
-                // Load renmin document used within unifaun-orders.
+                // Load Excel document used within unifaun-orders.
                 string kodListorFilename = Path.Combine(FilesystemHelper.GetExecutingFolder(), @"Unifaun\kodlistor.xlsx");
                 try
                 {
