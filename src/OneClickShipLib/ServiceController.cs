@@ -205,7 +205,7 @@ namespace OneClickShipLib
                     catch (Exception ex)
                     {
                         logger.Error("Misslyckades att skapa sändning. (serialisering)", ex);
-                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2006, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
+                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)UnifaunController.ErrorCodes.Shipment_SerializationFailed, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
                         return r;
                     }
                     r = await UnifaunPreparedShipmentController.SendUnifaunPreparedStoredShipment(unifaunshipment, s);
@@ -220,7 +220,7 @@ namespace OneClickShipLib
                     catch (Exception ex)
                     {
                         logger.Error("Misslyckades att skapa sändning. (serialisering)", ex);
-                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2006, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
+                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)UnifaunController.ErrorCodes.Shipment_SerializationFailed, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
                         return r;
                     }
                     // Only plain shipments get the direct-print folder, because the print step
@@ -246,7 +246,7 @@ namespace OneClickShipLib
                     catch (Exception ex)
                     {
                         logger.Error("Misslyckades att skapa sändning. (serialisering)", ex);
-                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2006, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
+                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)UnifaunController.ErrorCodes.Shipment_SerializationFailed, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
                         return r;
                     }
                     r = await UnifaunStoredShipmentController.SendUnifaunStoredShipment(unifaunshipment, s);
@@ -261,7 +261,7 @@ namespace OneClickShipLib
                     catch (Exception ex)
                     {
                         logger.Error("Misslyckades att skapa sändning. (serialisering)", ex);
-                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2006, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
+                        r.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)UnifaunController.ErrorCodes.Shipment_SerializationFailed, Message = "Misslyckades att sammanställa sändningsinformation. \r\n " + ex.Message });
                         return r;
                     }
                     string basedir = SettingsModel.Instance.DirectPrintFolder;
@@ -523,12 +523,12 @@ namespace OneClickShipLib
 
             if (string.IsNullOrWhiteSpace(s.Recv.CountryCode))
             {
-                res.AddError(new ErrorItem { Source = "FE", Severity = "error", Code = 2001, Message = Translations.ERR_MISSING_COUNTRY });
+                res.AddError(new ErrorItem { Source = "FE", Severity = "error", Code = (int)UnifaunController.ErrorCodes.Shipment_Missing_Recv_CountryCode, Message = Translations.ERR_MISSING_COUNTRY });
                 return false;
             }
             if (string.IsNullOrWhiteSpace(s.ProductCode))
             {
-                res.AddError(new ErrorItem { Source = "OCS", Severity = "error", Code = 2002, Message = Translations.ERR_MISSING_PRODUCT_CODE });
+                res.AddError(new ErrorItem { Source = "OCS", Severity = "error", Code = (int)UnifaunController.ErrorCodes.Shipment_Missing_ProductCode, Message = Translations.ERR_MISSING_PRODUCT_CODE });
                 return false;
             }
 

@@ -29,7 +29,7 @@ namespace OneClickShipLib
 		/// <summary>
 		/// Error code for identifying error at OneClickShip.
 		/// </summary>
-		public enum E
+		public enum ErrorCodes
 		{
 			ShipmentError_MissingData = 100,
 			Shipment_UnifaunInternalServerError = 101,
@@ -126,7 +126,7 @@ namespace OneClickShipLib
 					result.AddError(new ErrorItem {
 						Source = "TA", 
 						Severity = "warning", 
-						Code = (int)E.Unknown, 
+						Code = (int)ErrorCodes.Unknown, 
 						Message = "Shipment was sent okayish, but can't create pdf file with pdfId " + pdfDoc.Id + " for shipmentNo " + shipmentNo + "\r\n" + ex.Message
 					});
 				}
@@ -168,7 +168,7 @@ namespace OneClickShipLib
 							break;
 
 						case HttpStatusCode.InternalServerError:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 							var bs = await res.Content.ReadAsStringAsync();
 							if (Properties.Settings.Default.SerializeJSON)
 								SerializeHelper.Serialize(bs);
@@ -188,18 +188,18 @@ namespace OneClickShipLib
 
 						// no content.
 						case HttpStatusCode.NoContent:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 							throw new Exception("GetPDFs: No content");
 
 						default:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
 							throw new Exception("GetPDFs: Unknown error");
 					}
 				}
 			} catch (Exception ex) {
 				// Failures are recorded on result rather than rethrown, so DownloadPdfFiles goes
 				// on with whatever Pdfs it already has.
-				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)E.Shipment_PostAnalysis_failed, Message = "We failed to extract PDF files, check log to see raw message.\r\n" + ex.Message });
+				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "We failed to extract PDF files, check log to see raw message.\r\n" + ex.Message });
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace OneClickShipLib
 								break;
 
 							case HttpStatusCode.InternalServerError:
-								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 								var bs = await res.Content.ReadAsStringAsync();
 								if (Properties.Settings.Default.SerializeJSON)
 									SerializeHelper.Serialize(bs);
@@ -240,16 +240,16 @@ namespace OneClickShipLib
 
 							// no content.
 							case HttpStatusCode.NoContent:
-								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 								throw new Exception("GetPDFs: No content");
 
 							default:
-								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
+								result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
 								throw new Exception("GetPDFs: Unknown error");
 						}
 					}
 				} catch (Exception ex) {
-					result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)E.Shipment_PostAnalysis_failed, Message = "We failed to extract PDF files, check log to see raw message.\r\n" + ex.Message });
+					result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "We failed to extract PDF files, check log to see raw message.\r\n" + ex.Message });
 				}
 			}
 		}
@@ -290,7 +290,7 @@ namespace OneClickShipLib
 				}
 				result.TAData.Pdfs = prevPdfs.ToArray();
 			} catch (Exception ex) {
-				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)E.Shipment_PostAnalysis_failed, Message = "Shipment was sent okayish, but we failed to extract the PDF files, check log to see raw message.\r\n" + ex.Message });
+				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "Shipment was sent okayish, but we failed to extract the PDF files, check log to see raw message.\r\n" + ex.Message });
 			}
 		}
 
@@ -323,7 +323,7 @@ namespace OneClickShipLib
 							break;
 
 						case HttpStatusCode.InternalServerError:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 							var statusMessageISRO = await res.Content.ReadAsStringAsync();
 							if (Properties.Settings.Default.SerializeJSON)
 								SerializeHelper.Serialize(statusMessageISRO);
@@ -340,16 +340,16 @@ namespace OneClickShipLib
 
 						// no content.
 						case HttpStatusCode.NoContent:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", res.StatusCode) });
 							throw new Exception("GetPrices: No content");
 
 						default:
-							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
+							result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", res.StatusCode) });
 							throw new Exception("GetPrices: Unknown error");
 					}
 				}
 			} catch (Exception ex) {
-				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)E.Shipment_PostAnalysis_failed, Message = "We failed to extract prices, check log to see raw message.\r\n" + ex.Message });
+				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "We failed to extract prices, check log to see raw message.\r\n" + ex.Message });
 			}
 
 		}
@@ -424,7 +424,7 @@ namespace OneClickShipLib
 								})
 								.ToArray();
 			} catch (Exception ex) {
-				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)E.Shipment_PostAnalysis_failed, Message = "Shipment was sent okayish, but we failed to extract the PDF files, check log to see raw message.\r\n" + ex.Message });
+				result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "Shipment was sent okayish, but we failed to extract the PDF files, check log to see raw message.\r\n" + ex.Message });
 			}
 		}
 
@@ -433,7 +433,7 @@ namespace OneClickShipLib
 		#region Evaluation of failed response
 		public static OCSShipOrderResult HandleErrorInternalServer(OCSShipOrderResult result, string jsonresultstring) {
 			var retVal = result;
-			ErrorItem errorItem = new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.Shipment_UnifaunInternalServerError, Message = "" };
+			ErrorItem errorItem = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = "" };
 			// Extract error message from unifaun response.
 			try {
 				var res500 = ShipmentResponse500.FromJson(jsonresultstring);
@@ -451,7 +451,7 @@ namespace OneClickShipLib
 
 		public static OCSShipOrderResult HandleErrorBadRequest400(OCSShipOrderResult result, string jsonresultstring) {
 			var retVal = result;
-			ErrorItem errorItem = new ErrorItem { Source = "TA", Severity = "error", Code = (int)E.ShipmentError_MissingData, Message = "" };
+			ErrorItem errorItem = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.ShipmentError_MissingData, Message = "" };
 			// Added before parsing so the result holds an error even if extraction fails.
 			// errorItem is the same object that was added, so setting Message afterwards updates
 			// the stored error.

@@ -144,7 +144,7 @@ namespace OneClickShipLib
                             // This generic code 101 entry is added before the body is read. The
                             // handler below may add a second code 101 entry that holds the
                             // service's own message.
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 101, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
                             var jsonresultstring500 = await response.Content.ReadAsStringAsync();
                             {
                                 if (Properties.Settings.Default.SerializeJSON)
@@ -165,19 +165,19 @@ namespace OneClickShipLib
                             return StoredShipmentHandleErrorBadRequest400(result, jsonresultstring400);
 
                         case 404: // Not found, SendorId/Name could not be found on the account.
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 103, Message = "Kan inte hitta fraktcheckout sändning med id " + prepareId });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = "Kan inte hitta fraktcheckout sändning med id " + prepareId });
                             return result;
 
                         // A 204 has no body to parse, so it is reported as an error with code 103,
                         // the same code as a 404.
                         case 204:
                             // Jibberish, but no error
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 103, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
                             return result;
 
                         default:
                             // Backup, something is wrong even if we didnt get any errors
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 102, Message = string.Format("Unknown error. Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", response.StatusCode) });
                             return result;
 
                         // Cases 200 and 201 come after default but are still matched exactly. Only
@@ -196,7 +196,7 @@ namespace OneClickShipLib
                             // result carries the error but still goes on to the warning check.
                             if (result.TAData.Messages.Any(q => q.Severity == "error"))
                             {
-                                result.AddError(new ErrorItem() { Source = "TA", Severity = "error", Code = 2005, Message = Translations.ERR_SHIPMENT_SENT_WITH_ERRORS });
+                                result.AddError(new ErrorItem() { Source = "TA", Severity = "error", Code = (int)ErrorCodes.ShipmentError_InvalidData, Message = Translations.ERR_SHIPMENT_SENT_WITH_ERRORS });
                                 if (Properties.Settings.Default.ErrorsAreFailure == 1)
                                 {
                                     return result;
@@ -222,7 +222,7 @@ namespace OneClickShipLib
             {
                 // Any exception in building, sending or parsing becomes a code 5000 error with
                 // source OCS. Nothing is thrown to the caller.
-                result.AddError(new ErrorItem() { Source = "OCS", Severity = "error", Code = 5000, Message = "Okänt fel " + e.Message });
+                result.AddError(new ErrorItem() { Source = "OCS", Severity = "error", Code = (int)ErrorCodes.Unknown, Message = "Okänt fel " + e.Message });
             }
             return result;
         }
@@ -285,7 +285,7 @@ namespace OneClickShipLib
             }
             catch (Exception e)
             {
-                result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2004, Message = "Shipment was sent okayish, but we failed to extract the result, check log to see raw message.\r\n" + e.Message });
+                result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "Shipment was sent okayish, but we failed to extract the result, check log to see raw message.\r\n" + e.Message });
             }
         }
 
@@ -294,7 +294,7 @@ namespace OneClickShipLib
             // The error is added to the result before parsing, and the message is filled in
             // afterwards through the same reference. A body that cannot be parsed therefore still
             // leaves a code 100 entry.
-            var error = new ErrorItem { Source = "TA", Severity = "error", Code = 100, Message = "" };
+            var error = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.ShipmentError_MissingData, Message = "" };
             result.AddError(error);
 
             try
@@ -315,7 +315,7 @@ namespace OneClickShipLib
             // This ErrorItem is added to the result only after the body parses. The caller has
             // already added a generic code 101 entry, so a parsed body leaves two code 101
             // entries.
-            var error = new ErrorItem { Source = "TA", Severity = "error", Code = 101, Message = "" };
+            var error = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = "" };
 
             try
             {
@@ -933,7 +933,7 @@ namespace OneClickShipLib
                         case 500: // Failure to send data due to internal server error
                             // The generic code 101 is recorded first. A body that parses adds
                             // another code 101 entry with the service's message.
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 101, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
                             var jsonresultstring500 = await response.Content.ReadAsStringAsync();
                             {
                                 if (Properties.Settings.Default.SerializeJSON)
@@ -954,14 +954,14 @@ namespace OneClickShipLib
                             return ShipmentHandleErrorBadRequest400(result, jsonresultstring400);
 
                         case 404: // Not found, SendorId/Name could not be found on the account.
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 103, Message = "Kan inte hitta fraktcheckout sändning med id " + prepareId });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = "Kan inte hitta fraktcheckout sändning med id " + prepareId });
                             return result;
 
                         // A 204 is treated as a failure with code 103 because no shipment data
                         // comes back.
                         case 204:
                             // Jibberish, but no error
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 103, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT, Message = string.Format("No content error. Probably a faulty message, Response was {0}", response.StatusCode) });
                             return result;
 
                         // 422 is handled only for the printed-shipment call. For the
@@ -978,7 +978,7 @@ namespace OneClickShipLib
 
                         default:
                             // Backup, something is wrong even if we didnt get any errors
-                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = 102, Message = string.Format("Unknown error. Response was {0}", response.StatusCode) });
+                            result.AddError(new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_Unhandled_responsecode, Message = string.Format("Unknown error. Response was {0}", response.StatusCode) });
                             return result;
 
                         // Only 200 and 201 get here. Their order after default does not change how
@@ -998,7 +998,7 @@ namespace OneClickShipLib
                             StoreShipmentNoInVisma(result, shipment.OrderNo);
                             if (result.TAData.Messages.Any(q => q.Severity == "error"))
                             {
-                                result.AddError(new ErrorItem() { Source = "TA", Severity = "error", Code = 2005, Message = Translations.ERR_SHIPMENT_SENT_WITH_ERRORS });
+                                result.AddError(new ErrorItem() { Source = "TA", Severity = "error", Code = (int)ErrorCodes.ShipmentError_InvalidData, Message = Translations.ERR_SHIPMENT_SENT_WITH_ERRORS });
                                 if (Properties.Settings.Default.ErrorsAreFailure == 1)
                                 {
                                     return result;
@@ -1034,7 +1034,7 @@ namespace OneClickShipLib
             {
                 // Exceptions are turned into a code 5000 OCS error, and the method always returns
                 // the result.
-                result.AddError(new ErrorItem() { Source = "OCS", Severity = "error", Code = 5000, Message = "Okänt fel " + e.Message });
+                result.AddError(new ErrorItem() { Source = "OCS", Severity = "error", Code = (int)ErrorCodes.Unknown, Message = "Okänt fel " + e.Message });
             }
             return result;
         }
@@ -1101,7 +1101,7 @@ namespace OneClickShipLib
             }
             catch (Exception e)
             {
-                result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = 2004, Message = "Shipment was gotten okayish, but we failed to extract the result, check log to see raw message.\r\n" + e.Message });
+                result.AddError(new ErrorItem { Severity = "error", Source = "OCS", Code = (int)ErrorCodes.Shipment_PostAnalysis_failed, Message = "Shipment was gotten okayish, but we failed to extract the result, check log to see raw message.\r\n" + e.Message });
             }
         }
 
@@ -1109,7 +1109,7 @@ namespace OneClickShipLib
         {
             // The entry is added first and its message is set later through the shared reference,
             // so a 400 always yields a code 100 error.
-            var error = new ErrorItem { Source = "TA", Severity = "error", Code = 100, Message = "" };
+            var error = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.ShipmentError_MissingData, Message = "" };
             result.AddError(error);
 
             try
@@ -1129,7 +1129,7 @@ namespace OneClickShipLib
         {
             // The ErrorItem joins the result only once the body parses. The generic code 101 entry
             // from the caller is there in either case.
-            var error = new ErrorItem { Source = "TA", Severity = "error", Code = 101, Message = "" };
+            var error = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError, Message = "" };
 
             try
             {
@@ -1149,7 +1149,7 @@ namespace OneClickShipLib
             // The error is added before parsing, so a 422 always leaves a code 5001 entry. A body
             // that cannot be read keeps that entry and gets a fixed explanatory text instead of
             // the service's reason.
-            var error = new ErrorItem { Source = "TA", Severity = "error", Code = 5001, Message = "" };
+            var error = new ErrorItem { Source = "TA", Severity = "error", Code = (int)ErrorCodes.Unifaun_ShipmentErrors, Message = "" };
             result.AddError(error);
 
             try

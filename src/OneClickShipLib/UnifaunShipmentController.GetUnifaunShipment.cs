@@ -44,7 +44,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 101,
+								Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError,
 								Message =
 									$@"No content error. Probably a faulty message, Response was {response.StatusCode}"
 							});
@@ -69,7 +69,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 103,
+								Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT,
 								Message =
 									$@"No content error. Probably a faulty message, Response was {response.StatusCode}"
 							});
@@ -89,7 +89,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 102,
+								Code = (int)ErrorCodes.Shipment_Unhandled_responsecode,
 								Message = $@"Unknown error. Response was {response.StatusCode}"
 							});
 							return result;
@@ -102,7 +102,7 @@ namespace OneClickShipLib
 				{
 					Source = "OCS",
 					Severity = "error",
-					Code = 5000,
+					Code = (int)ErrorCodes.Unknown,
 					Message = "Okänt fel " + e.Message
 				});
 			}
@@ -164,7 +164,7 @@ namespace OneClickShipLib
 				{
 					Severity = "error",
 					Source = "OCS",
-					Code = 2004,
+					Code = (int)ErrorCodes.Shipment_PostAnalysis_failed,
 					Message =
 						$@"Shipment was gotten okayish, but we failed to extract the result, check log to see raw message.
 {e.Message}"
@@ -182,7 +182,7 @@ namespace OneClickShipLib
 			{
 				Source = "TA",
 				Severity = "error",
-				Code = 101,
+				Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError,
 				Message = ""
 			};
 			try
@@ -211,7 +211,7 @@ namespace OneClickShipLib
 			{
 				Source = "TA",
 				Severity = "error",
-				Code = 100,
+				Code = (int)ErrorCodes.ShipmentError_MissingData,
 				Message = ""
 			};
 			result.AddError(item);

@@ -81,7 +81,7 @@ namespace OneClickShipLib
 								{
 									Source = "TA",
 									Severity = "error",
-									Code = 2005,
+									Code = (int)ErrorCodes.ShipmentError_InvalidData,
 									Message = Translations.ERR_SHIPMENT_SENT_WITH_ERRORS,
 								});
 								// With ErrorsAreFailure set to 1 the method returns before the
@@ -127,7 +127,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 101,
+								Code = (int)ErrorCodes.Shipment_UnifaunInternalServerError,
 								Message = $@"No content error. Probably a faulty message, Response was {response.StatusCode}"
 							});
 
@@ -151,7 +151,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 103,
+								Code = (int)ErrorCodes.Shipment_Unifaun_NO_CONTENT,
 								Message = $@"No content error. Probably a faulty message, Response was {response.StatusCode}"
 							});
 							return result;
@@ -169,7 +169,7 @@ namespace OneClickShipLib
 							{
 								Source = "TA",
 								Severity = "error",
-								Code = 102,
+								Code = (int)ErrorCodes.Shipment_Unhandled_responsecode,
 								Message = $@"Unknown error. Response was {response.StatusCode}"
 							});
 							return result;
@@ -182,7 +182,7 @@ namespace OneClickShipLib
 				{
 					Source = "OCS",
 					Severity = "error",
-					Code = 5000,
+					Code = (int)ErrorCodes.Unknown,
 					Message = "Okänt fel " + e.Message
 				});
 			}
@@ -336,7 +336,7 @@ namespace OneClickShipLib
 				{
 					Severity = "error",
 					Source = "OCS",
-					Code = 2004,
+					Code = (int)ErrorCodes.Shipment_PostAnalysis_failed,
 					Message =
 						$@"Shipment was sent okayish, but we failed to extract the result, check log to see raw message.
 {e.Message}"
@@ -354,7 +354,7 @@ namespace OneClickShipLib
 			{
 				Source = "TA",
 				Severity = "error",
-				Code = 5001,
+				Code = (int)ErrorCodes.Unifaun_ShipmentErrors,
 				Message = ""
 			};
 			result.AddError(item);
