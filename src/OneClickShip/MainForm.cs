@@ -465,6 +465,7 @@ namespace OneClickShip
             // visible through KolliItems.
             var items = e.Shipment.Items.Select(q => new GuiKolliRow(q)).ToList();
             this.KolliItems = items;
+            this.kolliItemsBS.Position = 0;
             this.kolliItemsBS.DataSource = new SortableBindingList<GuiKolliRow>(items);
         }
 

@@ -183,6 +183,9 @@ namespace OneClickShip.Tests
             added.Quantity = 1;
             added.Weight = 3.5;
             added.ContentText = "Tillagt kolli";
+            // The added row is current in the parcel grid when the order is sent.
+            var parcelGrid = Field<DataGridView>("KolliDGV");
+            parcelGrid.CurrentCell = parcelGrid[0, rows];
 
             // Send: the result page with the stand-in's shipment number.
             Click(Field<ToolStripButton>("toolStripButton5"));
@@ -194,6 +197,19 @@ namespace OneClickShip.Tests
             // One parcel number per copy of each row the window sent, the added row included.
             int copies = parcels.Cast<GuiKolliRow>().Sum(r => Math.Max(1, r.Quantity ?? 1));
             Assert.Equal(copies, booked["parcels"].Count());
+
+            // The countdown takes the window back to the list; "Uppdatera" reloads it, and 1001's
+            // row shows the number that its remark now holds.
+            WaitFor(() => tabs.SelectedIndex == 0, "the order list after the send");
+            Click(Field<ToolStripButton>("refreshDocumentList"));
+            WaitFor(() => grid.Rows.Count == 3 && !(bool)typeof(MainForm).GetField("updating", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), "the refreshed list");
+            var row1001 = grid.Rows.Cast<DataGridViewRow>().Single(r => ((GetDocumentListResponseItem)r.DataBoundItem).DocumentNo == 1001);
+            Assert.Equal(shipmentNo.Text, row1001.Cells["ShipmentId"].Value);
+
+            // The next order opens, with its own parcel rows.
+            documents.Position = documents.Cast<GetDocumentListResponseItem>().ToList().FindIndex(d => d.DocumentNo == 1003);
+            Click(Field<ToolStripButton>("shipSelectedToolStripItem"));
+            WaitFor(() => tabs.SelectedIndex == 1 && ((OCSShipment)Field<BindingSource>("shipmentBS").Current)?.OrderNo == 1003, "order 1003's shipment");
         }
 
         [Fact]
