@@ -61,14 +61,14 @@ namespace OneClickShip
         {
             try
             {
+                if (bsDocuments.DataSource == null || bsDocuments.Current == null)
+                    return;
+
                 // Disabling the button stops a second fetch from starting while one is in flight.
                 // On success it is left disabled here, and only the exception path below
                 // re-enables it.
                 if (sender is ToolStripItem)
                     (sender as ToolStripItem).Enabled = false;
-
-                if (bsDocuments.DataSource == null || bsDocuments.Current == null)
-                    return;
 
                 var docnoobj = bsDocuments.Current as GetDocumentListResponseItem;
                 long documentno = docnoobj.DocumentNo;

@@ -219,14 +219,25 @@ namespace OneClickShip.Tests
             var grid = Field<DataGridView>("dgDocumentView");
             WaitFor(() => grid.Rows.Count == 3 && !(bool)typeof(MainForm).GetField("updating", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), "the order list");
 
-            // The third order is selected, then "Nord" is typed into the filter, a key at a time.
+            // A filter that no order matches empties the list, and "Skeppa vald order" is clicked on it.
             int column = grid.CurrentCell.ColumnIndex;
-            grid.CurrentCell = grid[column, 2];
             var filter = Field<TextBox>("watermarkTextbox1");
+            var keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+            filter.Text = "9";
+            keyUp.Invoke(filter, new object[] { new KeyEventArgs(Keys.D9) });
+            Click(Field<ToolStripButton>("shipSelectedToolStripItem"));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.True(Field<ToolStripButton>("shipSelectedToolStripItem").Enabled);
+            filter.Text = "";
+            keyUp.Invoke(filter, new object[] { new KeyEventArgs(Keys.Back) });
+            Application.DoEvents();
+
+            // The third order is selected, then "Nord" is typed into the filter, a key at a time.
+            grid.CurrentCell = grid[column, 2];
             foreach (char c in "Nord")
             {
                 filter.Text += c;
-                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { new KeyEventArgs((Keys)char.ToUpper(c)) });
+                keyUp.Invoke(filter, new object[] { new KeyEventArgs((Keys)char.ToUpper(c)) });
             }
             Application.DoEvents();
             Assert.DoesNotContain(dialogs, d => d.StartsWith("Ett fel"));

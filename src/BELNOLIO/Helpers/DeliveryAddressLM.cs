@@ -61,7 +61,7 @@ namespace BELNOLIO.Helpers
             this.Zipcode = (model["levpostnr"] == DBNull.Value ? "" : model["levpostnr"]).ToString().TrimEnd();
             this.City = (model["levort"] == DBNull.Value ? "" : model["levort"]).ToString().TrimEnd();
             this.Code_of_country = (model["levlandkod"] == DBNull.Value ? "" : model["levlandkod"]).ToString().TrimEnd();
-            this.Country = (model["leveanloc"] == DBNull.Value ? "" : model["leveanloc"]).ToString().TrimEnd();
+            this.Country = (model["levland"] == DBNull.Value ? "" : model["levland"]).ToString().TrimEnd();
             this.Telephone1 = (model["levtel"] == DBNull.Value ? "" : model["levtel"]).ToString().TrimEnd();
             this.Telephone2 = (model["levtel2"] == DBNull.Value ? "" : model["levtel2"]).ToString().TrimEnd();
             this.Telephone3 = (model["levtel3"] == DBNull.Value ? "" : model["levtel3"]).ToString().TrimEnd();

@@ -158,14 +158,23 @@ namespace BELNOLIO.Adk.Models
         }
 
         /// <summary>
-        /// Grows the row block by i rows: with 3 rows and i = 2 a block of 5 is created and Nrows
-        /// becomes 5.
+        /// Grows the row block by i rows: with 3 rows and i = 2 a block of 5 is created, the 3 rows
+        /// are copied into it and Nrows becomes 5.
         /// </summary>
         public void AddRows(int i)
         {
             int count = Nrows;
             int nVal = count + i;
             int rowpointer = AdkNet4Wrapper.Api.AdkCreateDataRow(9, nVal);
+            var fields = typeof(SupplierInvoiceRow).GetProperties().Where(p => p.CanRead && p.CanWrite).ToList();
+            for (var r = 0; r < count; r++)
+            {
+                AdkNet4Wrapper.Api.AdkGetRowData(adkstruct, r, out int from);
+                AdkNet4Wrapper.Api.AdkGetRowData(rowpointer, r, out int to);
+                var source = new SupplierInvoiceRow(from);
+                var target = new SupplierInvoiceRow(to);
+                fields.ForEach(p => p.SetValue(target, p.GetValue(source)));
+            }
 
             // Nrows is updated before the new block is attached at index 36, keeping the count and
             // the block in step.
